@@ -13,7 +13,6 @@ using System.ComponentModel;
 
 namespace Brameren
 {       
-    [Serializable]
     public partial class Form1 : Form
     {
         /********************************
@@ -144,8 +143,6 @@ namespace Brameren
 
         //Charger les Programmes
         #region Charger la liste
-        private Programmes[] prog;
-
         private void bt_charger_Click(object sender, System.EventArgs e)
         {
             this.CheckListBoxEtape.Items.Clear();

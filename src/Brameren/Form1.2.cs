@@ -133,7 +133,8 @@ namespace Brameren
                     break;
             }
 
-            Application.Exit();
+            if (e.CloseReason != CloseReason.ApplicationExitCall) // déjà dans Application.Exit (Mono ne protège pas contre le rappel)
+                Application.Exit();
         }
         #endregion
 

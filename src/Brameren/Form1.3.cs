@@ -10,7 +10,6 @@ namespace Brameren
     public partial class Form1 : Form
     {
         #region VARIABLE locales
-        public static int InstanceCounter = 0;
         #endregion
     }
 

@@ -30,7 +30,7 @@ namespace Brameren
         RestorePoint RestorePointService = new RestorePoint();
         OpenFileDialog ofd = new OpenFileDialog();
         FolderBrowserDialog open_chemin = new FolderBrowserDialog();
-        FileInfo path_progfiles = new FileInfo(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles));
+        FileInfo path_progfiles = new FileInfo(Environment.GetEnvironmentVariable("ProgramFiles"));
         Parametres Settings = new Parametres();
         Hashtable MesLogiciel = new Hashtable();
         Logiciel logiciel = new Logiciel();
