@@ -1971,7 +1971,7 @@ namespace Brameren
                         {//Si des logiciels sont sélectionné on réalise l'action 
                             foreach (Programmes nlp in prog)
                             {
-                                if (prog_des[Settings.etape] == nlp.nom_programme)
+                                if (prog_des[0] == nlp.nom_programme)
                                 {
                                     switch (Settings.sous_etape)
                                     {

@@ -50,7 +50,7 @@ namespace Brameren {
                     if (Settings.password != "") {
                         this.dg_ActionAFaire.Rows.Add(new object[] { "Reload_Password" });
                     }
-                    this.dg_ActionDispo.Rows.Add(new object[] { "Verifier" });
+                    this.dg_ActionAFaire.Rows.Add(new object[] { "Verifier" });
                     break;
                 case "Nouveau poste":
                     dg_ActionAFaire.Rows.Clear();
@@ -140,7 +140,7 @@ namespace Brameren {
                         this.dg_ActionAFaire.Rows.Add(new object[] { "Reload_Password" });
                     }
                     this.dg_ActionAFaire.Rows.Add(new object[] { "PointRestauration" });
-                    this.dg_ActionDispo.Rows.Add(new object[] { "Verifier" });
+                    this.dg_ActionAFaire.Rows.Add(new object[] { "Verifier" });
                     break;
                 case "":
                     dg_ActionAFaire.Rows.Clear();
