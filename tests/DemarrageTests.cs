@@ -1,0 +1,43 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Brameren.Tests
+{
+    [Collection("Brameren")]
+    public class DemarrageTests
+    {
+        [Fact]
+        public void Demarrage_RestaureLesParametresEtRemplitLaBibliotheque()
+        {
+            using (Poste poste = new Poste())
+            {
+                Parametres p = Poste.ParametresDeTest();
+                p.ActionAFaire = new List<string> { "Icones", "Verifier", "" };
+                p.Rapport = "rapport précédent";
+                poste.Demarrer(p);
+
+                Assert.Equal(new[] { "Icones", "Verifier" }, poste.Lignes("dg_ActionAFaire"));
+                Assert.Contains("rapport précédent", poste.Console);
+                Assert.Contains("Net_Adwcleaner", poste.Lignes("dg_ActionDispo"));
+                Assert.Equal(44, poste.Champ<DataGridView>("dg_logiciel").Rows.Count);
+                Assert.Equal(44, poste.Champ<Hashtable>("MesLogiciel").Count);
+            }
+        }
+
+        [Fact]
+        public void Demarrage_SansServeur_SignaleLAbsenceDAcces()
+        {
+            using (Poste poste = new Poste())
+            {
+                Parametres p = Poste.ParametresDeTest();
+                p.server = "http://localhost:9/";
+                poste.Demarrer(p);
+
+                Assert.StartsWith("ERREUR : PAS D'ACCES AU SERVEUR", poste.Console);
+                Assert.Equal(0, poste.Champ<DataGridView>("dg_logiciel").Rows.Count);
+            }
+        }
+    }
+}

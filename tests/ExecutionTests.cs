@@ -1,0 +1,231 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace Brameren.Tests
+{
+    [Collection("Brameren")]
+    public class ExecutionTests
+    {
+        private static Color Couleur(PictureBox image)
+        {
+            return ((Bitmap)image.Image).GetPixel(0, 0);
+        }
+
+        private static readonly Color Oui = Color.FromArgb(0x22, 0xaa, 0x22);
+        private static readonly Color Non = Color.FromArgb(0xcc, 0x22, 0x22);
+
+        [Fact]
+        public void Lancer_TelechargeEtDerouleChaqueEtapeJusquALaFin()
+        {
+            using (Poste poste = new Poste())
+            {
+                poste.Demarrer();
+                poste.Lancer("Net_WinCleanup", "Des_service_start");
+
+                Assert.Contains("Informations : ", poste.Messages.First());
+                Assert.True(poste.Fini(), poste.Console);
+                Assert.True(File.Exists("C:\\Brameren\\wincleanup.zip"));
+                Assert.Contains("O&O WinCleanup terminer", poste.Console);
+                Assert.Contains("Désactivation du service Skype", poste.Console);
+                Assert.Equal("    Lancer !", poste.Champ<Button>("bt_lancer").Text);
+                Assert.Contains(poste.Messages, m => m.StartsWith("Informations : Le processus est terminé"));
+                Assert.DoesNotContain("Programme Principal", poste.Champ<RichTextBox>("console_rapport").Text);
+            }
+        }
+
+        [Fact]
+        public void Lancer_PauseRepriseStopEtVitesse()
+        {
+            using (Poste poste = new Poste())
+            {
+                poste.Demarrer();
+                Button lancer = poste.Champ<Button>("bt_lancer");
+                Timer timer = poste.Champ<Timer>("timer");
+                Color play = ((Bitmap)lancer.Image).GetPixel(0, 0);
+
+                poste.Lancer("Reset_Explorer", "Reset_Explorer");
+                Assert.True(Poste.Attendre(() => poste.Console.Contains("Reset de l'explorateur Windows")));
+                Assert.Equal("    Pause", lancer.Text);
+                Assert.NotEqual(play, ((Bitmap)lancer.Image).GetPixel(0, 0));
+
+                lancer.PerformClick();
+                Assert.Equal("    Reprise", lancer.Text);
+                Assert.Equal(play, ((Bitmap)lancer.Image).GetPixel(0, 0));
+                Assert.False(timer.Enabled);
+
+                lancer.PerformClick();
+                Assert.Equal("    Pause", lancer.Text);
+                Assert.True(timer.Enabled);
+
+                poste.Champ<Button>("bt_stop").PerformClick();
+                Assert.Equal("    Lancer !", lancer.Text);
+                Assert.False(timer.Enabled);
+                Assert.Equal(0, poste.Settings.etape);
+                Assert.True(poste.Champ<TabControl>("gb_rapport").Enabled);
+
+                poste.Champ<ToolStripMenuItem>("slowToolStripMenuItem").PerformClick();
+                poste.Form.restart(500);
+                Assert.Equal(1500, timer.Interval);
+                poste.Champ<ToolStripMenuItem>("normalToolStripMenuItem").PerformClick();
+                poste.Form.restart(500);
+                Assert.Equal(1000, timer.Interval);
+                Assert.True(poste.Champ<ToolStripMenuItem>("normalToolStripMenuItem").Checked);
+                Assert.False(poste.Champ<ToolStripMenuItem>("slowToolStripMenuItem").Checked);
+                poste.Form.restart(62000);
+                Assert.Equal(62000, timer.Interval);
+                timer.Stop();
+            }
+        }
+
+        [Fact]
+        public void Verifier_DonneOuiOuNonPourChaqueControleEtSuitSaCondition()
+        {
+            const string uac = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Policies\System";
+            bool cleAjoutee = Registry.LocalMachine.OpenSubKey(uac) == null;
+            using (RegistryKey cle = Registry.LocalMachine.CreateSubKey(uac))
+            {
+                if (cleAjoutee)
+                {
+                    cle.SetValue("EnableLUA", 1);
+                }
+            }
+            try
+            {
+                using (Poste poste = new Poste())
+                {
+                    Directory.CreateDirectory("C:\\Windows\\SoftwareDistribution\\Download\\");
+                    poste.Demarrer();
+                    string[] images = { "pb_hibernation", "pb_dos_utilisateur", "pb_dos_maj", "pb_dos_adwcleaner", "pb_uac",
+                                        "pb_dos_veille", "pb_dos_rapport", "pb_dos_restauration", "pb_dos_brameren" };
+
+                    poste.Champ<TabControl>("gb_rapport").SelectedIndex = 2;
+                    poste.Champ<Button>("bt_verfiier").PerformClick();
+                    Assert.True(Poste.Attendre(() => poste.Console.Contains("Toutes les verifications sont terminées")), poste.Console);
+                    Assert.All(images, i => Assert.Contains(Couleur(poste.Champ<PictureBox>(i)), new[] { Oui, Non }));
+                    Assert.Equal(Oui, Couleur(poste.Champ<PictureBox>("pb_hibernation")));
+                    Assert.Equal(Oui, Couleur(poste.Champ<PictureBox>("pb_dos_maj")));
+                    Assert.Equal(Non, Couleur(poste.Champ<PictureBox>("pb_dos_veille")));
+
+                    File.WriteAllText("C:\\hiberfile.sys", "");
+                    File.WriteAllText(Path.Combine("C:\\Windows\\SoftwareDistribution\\Download\\", "maj.cab"), "");
+                    poste.Champ<RichTextBox>("console").Text = "";
+                    poste.Champ<Button>("bt_verfiier").PerformClick();
+                    Assert.True(Poste.Attendre(() => poste.Console.Contains("Toutes les verifications sont terminées")), poste.Console);
+                    Assert.Equal(Non, Couleur(poste.Champ<PictureBox>("pb_hibernation")));
+                    Assert.Equal(Non, Couleur(poste.Champ<PictureBox>("pb_dos_maj")));
+                }
+            }
+            finally
+            {
+                if (cleAjoutee)
+                {
+                    Registry.LocalMachine.DeleteSubKeyTree(uac);
+                }
+            }
+        }
+
+        [Fact]
+        public void ActionManuelle_AttendLaFermetureDuFormulaire()
+        {
+            using (Poste poste = new Poste())
+            {
+                poste.Demarrer();
+                poste.Lancer("Action_Manuel");
+                Assert.True(Poste.Attendre(() => Application.OpenForms.OfType<Form_manuel>().Any()));
+                Poste.Pomper(5000);
+                Assert.Equal(0, poste.Settings.etape);
+                Assert.Equal("man", poste.Settings.force_reboot);
+                Assert.DoesNotContain("Action manuelle terminé", poste.Console);
+
+                Poste.Cliquer(Application.OpenForms.OfType<Form_manuel>().First(), "Terminer");
+                Assert.True(poste.Fini(), poste.Console);
+                Assert.Contains("Reprise de l'execution automatique", poste.Console);
+            }
+        }
+
+        [Fact]
+        public void FichierUser_DeplaceLesDossiersEtRedirigeLeRegistre()
+        {
+            string sid = "S-1-5-21-" + Guid.NewGuid().ToString("N");
+            string[] cles = { "Desktop", "Favorites", "My Music", "My Pictures", "My Video", "Personal",
+                "{374DE290-123F-4565-9164-39C4925E467B}", "{56784854-C6CB-462B-8169-88E350ACB882}", "{4C5C32FF-BB9D-43B0-B5B4-2D72E54EAAA4}",
+                "{7D1D3A04-DEBB-4115-95CF-2F29DA2920DA}", "{BFB9D5E0-C6A9-404C-B2B2-AE6DB6AF4968}" };
+            string[] dossiers = { "Desktop", "Favorites", "Music", "Pictures", "Videos", "Documents", "Downloads", "Contacts", "Saved Games", "Searches", "Links" };
+            const string explorer = "\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\";
+            try
+            {
+                using (Poste poste = new Poste())
+                {
+                    string destination = Path.Combine(poste.Dossier, "D");
+                    Directory.CreateDirectory(destination);
+                    foreach (string nom in new[] { "Shell Folders", "User Shell Folders" })
+                    {
+                        using (RegistryKey cle = Registry.Users.CreateSubKey(sid + explorer + nom))
+                        {
+                            for (int i = 0; i < cles.Length; i++)
+                            {
+                                string source = Path.Combine(poste.Dossier, "Utilisateur", dossiers[i]);
+                                Directory.CreateDirectory(source);
+                                File.WriteAllText(Path.Combine(source, "exemple.txt"), dossiers[i]);
+                                cle.SetValue(cles[i], source);
+                            }
+                        }
+                    }
+                    Parametres p = Poste.ParametresDeTest();
+                    p.SID = sid;
+                    poste.Demarrer(p);
+                    poste.Champ<TextBox>("tb_chemin").Text = destination;
+
+                    poste.Lancer("FichierUser");
+                    Assert.True(Poste.Attendre(() => poste.Settings.etat), poste.Champ<RichTextBox>("console_rapport").Text);
+
+                    foreach (string dossier in dossiers)
+                    {
+                        Assert.Equal(dossier, File.ReadAllText(Path.Combine(destination, dossier, "exemple.txt")));
+                        Assert.False(Directory.Exists(Path.Combine(poste.Dossier, "Utilisateur", dossier)));
+                    }
+                    foreach (string nom in new[] { "Shell Folders", "User Shell Folders" })
+                    {
+                        using (RegistryKey cle = Registry.Users.OpenSubKey(sid + explorer + nom))
+                        {
+                            Assert.Equal(destination + "\\Documents", cle.GetValue("Personal"));
+                            Assert.Equal(destination + "\\Links", cle.GetValue(cles[10]));
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                Registry.Users.DeleteSubKeyTree(sid);
+            }
+        }
+
+        [Fact]
+        public void Desinstallation_AnnonceLePremierProgrammeCoche()
+        {
+            using (Poste poste = new Poste())
+            {
+                poste.Demarrer();
+                foreach (object programme in poste.Champ<Array>("prog"))
+                {
+                    Directory.CreateDirectory((string)programme.GetType().GetField("repertoire").GetValue(programme));
+                }
+                poste.Champ<TabControl>("gb_rapport").SelectedIndex = 1;
+                poste.Champ<Button>("bt_charger").PerformClick();
+                CheckedListBox programmes = poste.Champ<CheckedListBox>("CheckListBoxEtape");
+                Assert.Equal(4, programmes.CheckedItems.Count);
+                programmes.SetItemChecked(0, false);
+
+                poste.Lancer("Des_service_start", "Des_service_start", "Desinstallation");
+                Assert.True(Poste.Attendre(() => poste.Champ<RichTextBox>("console_rapport").Text.Contains("Programme Principal")));
+                Assert.Contains("Désinstallation de " + programmes.CheckedItems[0] + "...", poste.Console);
+                Assert.Single(poste.Console.Split('\r'), l => l.Contains("Désinstallation de"));
+            }
+        }
+    }
+}
