@@ -794,7 +794,7 @@ namespace Brameren
             this.bt_cleanmgr.Name = "bt_cleanmgr";
             this.bt_cleanmgr.Size = new System.Drawing.Size(96, 25);
             this.bt_cleanmgr.TabIndex = 2;
-            this.bt_cleanmgr.Text = "Nettoyage disque";
+            this.bt_cleanmgr.Text = "CleanMgr";
             this.bt_cleanmgr.UseVisualStyleBackColor = true;
             this.bt_cleanmgr.Click += new System.EventHandler(this.bt_cleanmgr_Click);
             // 
@@ -834,7 +834,7 @@ namespace Brameren
             this.reset_win_update.Name = "reset_win_update";
             this.reset_win_update.Size = new System.Drawing.Size(96, 25);
             this.reset_win_update.TabIndex = 6;
-            this.reset_win_update.Text = "Reset WinUpdate";
+            this.reset_win_update.Text = "Reset WU";
             this.reset_win_update.UseVisualStyleBackColor = true;
             this.reset_win_update.Click += new System.EventHandler(this.reset_win_update_Click);
             // 
@@ -864,7 +864,7 @@ namespace Brameren
             this.bt_win_update.Name = "bt_win_update";
             this.bt_win_update.Size = new System.Drawing.Size(96, 25);
             this.bt_win_update.TabIndex = 9;
-            this.bt_win_update.Text = "Windows Update";
+            this.bt_win_update.Text = "WinUpdate";
             this.bt_win_update.UseVisualStyleBackColor = true;
             this.bt_win_update.Click += new System.EventHandler(this.bt_win_update_Click);
             // 
@@ -934,7 +934,7 @@ namespace Brameren
             this.bt_gest_disk.Name = "bt_gest_disk";
             this.bt_gest_disk.Size = new System.Drawing.Size(96, 25);
             this.bt_gest_disk.TabIndex = 16;
-            this.bt_gest_disk.Text = "Gestion disques";
+            this.bt_gest_disk.Text = "Disques";
             this.bt_gest_disk.UseVisualStyleBackColor = true;
             this.bt_gest_disk.Click += new System.EventHandler(this.bt_gest_disk_Click);
             // 
@@ -954,7 +954,7 @@ namespace Brameren
             this.bt_internet.Name = "bt_internet";
             this.bt_internet.Size = new System.Drawing.Size(96, 25);
             this.bt_internet.TabIndex = 18;
-            this.bt_internet.Text = "Options Internet";
+            this.bt_internet.Text = "Internet";
             this.bt_internet.UseVisualStyleBackColor = true;
             this.bt_internet.Click += new System.EventHandler(this.bt_internet_Click);
             // 
@@ -1068,7 +1068,7 @@ namespace Brameren
             this.bt_antispyware.Name = "bt_antispyware";
             this.bt_antispyware.Size = new System.Drawing.Size(92, 25);
             this.bt_antispyware.TabIndex = 3;
-            this.bt_antispyware.Text = "SuperAntiSpyware";
+            this.bt_antispyware.Text = "AntiSpyware";
             this.bt_antispyware.UseVisualStyleBackColor = true;
             this.bt_antispyware.Click += new System.EventHandler(this.bt_antispyware_Click);
             // 
