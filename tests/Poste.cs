@@ -172,11 +172,9 @@ namespace Brameren.Tests
             return (T)typeof(Form1).GetField(nom, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
         }
 
-        public object Appeler(string methode, params object[] args)
+        public void Appeler(string methode, params object[] args)
         {
-            MethodInfo m = typeof(Form1).GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
-                .First(x => x.Name == methode && x.GetParameters().Length == (args.Length == 0 ? 2 : args.Length));
-            return m.Invoke(Form, args.Length == 0 ? new object[] { Form, EventArgs.Empty } : args);
+            typeof(Form1).GetMethod(methode, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, args);
         }
 
         public static void Cliquer(Form f, string texte)
