@@ -11,9 +11,9 @@ namespace Brameren.Tests
     [Collection("Brameren")]
     public class ExecutionTests
     {
-        private static Color Couleur(PictureBox image)
+        private static Color Couleur(Image image)
         {
-            return ((Bitmap)image.Image).GetPixel(0, 0);
+            return ((Bitmap)image).GetPixel(0, 0);
         }
 
         private static readonly Color Oui = Color.FromArgb(0x22, 0xaa, 0x22);
@@ -46,16 +46,16 @@ namespace Brameren.Tests
                 poste.Demarrer();
                 Button lancer = poste.Champ<Button>("bt_lancer");
                 Timer timer = poste.Champ<Timer>("timer");
-                Color play = ((Bitmap)lancer.Image).GetPixel(0, 0);
+                Color play = Couleur(lancer.Image);
 
                 poste.Lancer("Reset_Explorer", "Reset_Explorer");
                 Assert.True(Poste.Attendre(() => poste.Console.Contains("Reset de l'explorateur Windows")));
                 Assert.Equal("    Pause", lancer.Text);
-                Assert.NotEqual(play, ((Bitmap)lancer.Image).GetPixel(0, 0));
+                Assert.NotEqual(play, Couleur(lancer.Image));
 
                 lancer.PerformClick();
                 Assert.Equal("    Reprise", lancer.Text);
-                Assert.Equal(play, ((Bitmap)lancer.Image).GetPixel(0, 0));
+                Assert.Equal(play, Couleur(lancer.Image));
                 Assert.False(timer.Enabled);
 
                 lancer.PerformClick();
@@ -106,18 +106,18 @@ namespace Brameren.Tests
                     poste.Champ<TabControl>("gb_rapport").SelectedIndex = 2;
                     poste.Champ<Button>("bt_verfiier").PerformClick();
                     Assert.True(Poste.Attendre(() => poste.Console.Contains("Toutes les verifications sont terminées")), poste.Console);
-                    Assert.All(images, i => Assert.Contains(Couleur(poste.Champ<PictureBox>(i)), new[] { Oui, Non }));
-                    Assert.Equal(Oui, Couleur(poste.Champ<PictureBox>("pb_hibernation")));
-                    Assert.Equal(Oui, Couleur(poste.Champ<PictureBox>("pb_dos_maj")));
-                    Assert.Equal(Non, Couleur(poste.Champ<PictureBox>("pb_dos_veille")));
+                    Assert.All(images, i => Assert.Contains(Couleur(poste.Champ<PictureBox>(i).Image), new[] { Oui, Non }));
+                    Assert.Equal(Oui, Couleur(poste.Champ<PictureBox>("pb_hibernation").Image));
+                    Assert.Equal(Oui, Couleur(poste.Champ<PictureBox>("pb_dos_maj").Image));
+                    Assert.Equal(Non, Couleur(poste.Champ<PictureBox>("pb_dos_veille").Image));
 
                     File.WriteAllText("C:\\hiberfile.sys", "");
                     File.WriteAllText(Path.Combine("C:\\Windows\\SoftwareDistribution\\Download\\", "maj.cab"), "");
                     poste.Champ<RichTextBox>("console").Text = "";
                     poste.Champ<Button>("bt_verfiier").PerformClick();
                     Assert.True(Poste.Attendre(() => poste.Console.Contains("Toutes les verifications sont terminées")), poste.Console);
-                    Assert.Equal(Non, Couleur(poste.Champ<PictureBox>("pb_hibernation")));
-                    Assert.Equal(Non, Couleur(poste.Champ<PictureBox>("pb_dos_maj")));
+                    Assert.Equal(Non, Couleur(poste.Champ<PictureBox>("pb_hibernation").Image));
+                    Assert.Equal(Non, Couleur(poste.Champ<PictureBox>("pb_dos_maj").Image));
                 }
             }
             finally
