@@ -836,19 +836,19 @@ namespace Brameren
         private void profilChromeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Console("Ouverture du profil utilisateur de Chrome");
-            Process.Start("explorer", "C:\\Users\\" + Settings.Utilisateur + "\\AppData\\Local\\Google\\Chrome\\");
+            Process.Start("explorer", "\"C:\\Users\\" + Settings.Utilisateur + "\\AppData\\Local\\Google\\Chrome\"");
         }
 
         private void profilThunderbirdToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Console("Ouverture du profil utilisateur de Thunderbird ");
-            Process.Start("explorer", "C:\\Users\\" + Settings.Utilisateur + "\\AppData\\Roaming\\Thunderbird\\Profiles\\");
+            Process.Start("explorer", "\"C:\\Users\\" + Settings.Utilisateur + "\\AppData\\Roaming\\Thunderbird\\Profiles\"");
         }
 
         private void profilMozillaToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Console("Ouverture du profil utilisateur de Mozilla");
-            Process.Start("explorer", "C:\\Users\\" + Settings.Utilisateur + "\\AppData\\Roaming\\Mozilla\\Firefox\\Profiles\\");
+            Process.Start("explorer", "\"C:\\Users\\" + Settings.Utilisateur + "\\AppData\\Roaming\\Mozilla\\Firefox\\Profiles\"");
         }
 
         private void optionInternetToolStripMenuItem_Click(object sender, EventArgs e)

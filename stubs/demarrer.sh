@@ -44,6 +44,9 @@ for nom in "shell folders" "user shell folders"; do
   } > "$explorer/$nom/values.xml"
 done
 
+# Imprimante de remplacement (CUPS, cups-pdf)
+"$depot/stubs/imprimante.sh"
+
 python3 -m http.server 80 --bind 127.0.0.1 --directory "$depot/stubs/serveur" > serveur.log 2>&1 &
 serveur=$!
 trap 'kill $serveur' EXIT

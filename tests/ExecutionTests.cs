@@ -227,5 +227,19 @@ namespace Brameren.Tests
                 Assert.Single(poste.Console.Split('\r'), l => l.Contains("Désinstallation de"));
             }
         }
+
+        [Fact]
+        public void Redemarrage_DemandeLeRedemarrageAWindows()
+        {
+            using (Poste poste = new Poste())
+            {
+                poste.Demarrer();
+                poste.Lancer("Redemarrage");
+
+                Assert.True(Poste.Attendre(() => File.Exists("shutdown.log")), poste.Console);
+                Assert.Equal("/r /t 0", File.ReadAllText("shutdown.log").Trim());
+                Assert.Contains("Redemarrage de la machine", poste.Console);
+            }
+        }
     }
 }

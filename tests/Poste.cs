@@ -128,10 +128,10 @@ namespace Brameren.Tests
             return Form;
         }
 
-        // Répond aux MessageBox (modales) et garde leur titre et leur texte
+        // Répond aux MessageBox et aux dialogues communs (modaux) et garde leur titre et leur texte
         private void Repondre(object sender, EventArgs e)
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" || f.GetType().Name == "DialogForm").ToList())
             {
                 FieldInfo texte = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 Messages.Add(f.Text + " : " + texte?.GetValue(f));
