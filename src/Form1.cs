@@ -231,7 +231,7 @@ namespace Brameren
                             case 5:
                                 Console("Lancement du Scan");
                                 Functions.SimulClick("CENTER", 50, 0, adwc.processus, "click");
-                                planifierTache("Brameren", Application.StartupPath + "Brameren.exe", "ONLOGON", true);
+                                planifierTache("Brameren", Application.StartupPath + "\\Brameren.exe", "ONLOGON", true);
                                 Settings.force_reboot = "oui";
                                 Settings.sous_etape = 8;
                                 Functions.SaveParametresXml(ref Settings);

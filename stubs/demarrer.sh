@@ -55,8 +55,11 @@ sleep 1
 export ProgramFiles='C:\Program Files'
 export PATH="$depot/stubs/windows:$PATH"
 brameren="$depot/src/bin/Debug/net48/Brameren.exe"
+# Relancer l'application (Application.Restart) remplace Brameren par un nouveau : on attend qu'il n'en reste aucun
+attendre="while pgrep -f '^[^ ]*mono $brameren' > /dev/null; do sleep 1; done"
 if [ -n "${DISPLAY:-}" ]; then
   mono "$brameren"
+  eval "$attendre"
 else
-  xvfb-run -a -s "-screen 0 1280x1024x24" sh -c "openbox & mono '$brameren'"
+  xvfb-run -a -s "-screen 0 1280x1024x24" sh -c "openbox & mono '$brameren'; $attendre"
 fi

@@ -229,6 +229,21 @@ namespace Brameren.Tests
         }
 
         [Fact]
+        public void Adwcleaner_LanceLeScanEtPlanifieBrameren()
+        {
+            using (Poste poste = new Poste())
+            {
+                poste.Demarrer();
+                poste.Lancer("Net_Adwcleaner");
+
+                Assert.True(Poste.Attendre(() => File.Exists("schtasks.log"), 40000), poste.Console);
+                Assert.StartsWith("/create /tn Brameren /tr " + Application.StartupPath + "\\Brameren.exe /rl HIGHEST /sc ONLOGON", File.ReadAllText("schtasks.log"));
+                Assert.Contains("Lancement du Scan", poste.Console);
+                poste.Champ<Button>("bt_stop").PerformClick();
+            }
+        }
+
+        [Fact]
         public void Redemarrage_DemandeLeRedemarrageAWindows()
         {
             using (Poste poste = new Poste())
@@ -239,6 +254,20 @@ namespace Brameren.Tests
                 Assert.True(Poste.Attendre(() => File.Exists("shutdown.log")), poste.Console);
                 Assert.Equal("/r /t 0", File.ReadAllText("shutdown.log").Trim());
                 Assert.Contains("Redemarrage de la machine", poste.Console);
+            }
+        }
+
+        [Fact]
+        public void PointRestauration_AnnonceLePointEtVaJusquALaFin()
+        {
+            using (Poste poste = new Poste())
+            {
+                poste.Demarrer();
+                poste.Lancer("PointRestauration");
+
+                Assert.True(poste.Fini(), poste.Console);
+                Assert.Contains("Création d'un point de restauration", poste.Console);
+                Assert.Contains("ERREUR lors de [PointRestauration]", poste.Champ<RichTextBox>("console_rapport").Text);
             }
         }
     }

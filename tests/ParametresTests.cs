@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -74,6 +75,38 @@ namespace Brameren.Tests
                 poste.Champ<TextBox>("tb_presser").Text = "adw";
                 poste.Champ<Button>("bt_presser").PerformClick();
                 Assert.True(Poste.Attendre(() => cible.Text == "adw", 3000), cible.Text);
+            }
+        }
+
+        [Fact]
+        public void Test1_CopieChaqueRapportDAdwCleanerPresent()
+        {
+            using (Poste poste = new Poste())
+            {
+                poste.Demarrer();
+                poste.Champ<ToolStripMenuItem>("ModeAvanceToolStripMenuItem").PerformClick();
+                File.WriteAllText("C:\\AdwCleaner\\Logs\\AdwCleaner[S01].txt", "scan 1");
+                File.WriteAllText("C:\\AdwCleaner\\Logs\\AdwCleaner[S03].txt", "scan 3");
+
+                poste.Champ<Button>("bt_test_1").PerformClick();
+
+                Assert.Equal("scan 1", File.ReadAllText("C:\\Brameren\\AdwCleaner[S1].txt"));
+                Assert.Equal("scan 3", File.ReadAllText("C:\\Brameren\\AdwCleaner[S3].txt"));
+                Assert.False(File.Exists("C:\\Brameren\\AdwCleaner[S2].txt"));
+            }
+        }
+
+        [Fact]
+        public void Test2_JointLeServeurDesParametres()
+        {
+            using (Poste poste = new Poste())
+            {
+                poste.Demarrer();
+                poste.Champ<ToolStripMenuItem>("ModeAvanceToolStripMenuItem").PerformClick();
+
+                poste.Champ<Button>("bt_test_2").PerformClick();
+
+                Assert.Contains("Connexion a http://localhost/ reussi", poste.Console);
             }
         }
     }
