@@ -58,8 +58,9 @@ namespace Brameren.Tests
                 poste.Champ<TabControl>("gb_rapport").SelectedIndex = 3;
 
                 poste.Champ<Button>("bt_imprimer_rapport").PerformClick();
-                Assert.True(Poste.Attendre(() => Imprime(avant).Contains("Ligne deux du rapport"), 30000), string.Join("\n", poste.Messages));
-                Assert.Contains("Ligne un du rapport", Imprime(avant));
+                string imprime = "";
+                Assert.True(Poste.Attendre(() => (imprime = Imprime(avant)).Contains("Ligne deux du rapport"), 30000), string.Join("\n", poste.Messages));
+                Assert.Contains("Ligne un du rapport", imprime);
                 Assert.True(poste.Form.Visible);
 
                 poste.Champ<Button>("bt_vider_rapport").PerformClick();
