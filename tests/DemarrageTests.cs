@@ -1,5 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -37,6 +39,39 @@ namespace Brameren.Tests
 
                 Assert.StartsWith("ERREUR : PAS D'ACCES AU SERVEUR", poste.Console);
                 Assert.Equal(0, poste.Champ<DataGridView>("dg_logiciel").Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void Demarrage_PendantQueDesProcessusSeTerminent_ResteOuvert()
+        {
+            using (Poste poste = new Poste())
+            {
+                bool fin = false;
+                Thread passants = new Thread(() =>
+                {
+                    while (!fin)
+                    {
+                        Process.Start(new ProcessStartInfo("true") { UseShellExecute = false }).WaitForExit();
+                    }
+                });
+                passants.Start();
+                try
+                {
+                    poste.Demarrer();
+                    for (int i = 0; i < 10; i++)
+                    {
+                        poste.Form.Dispose();
+                        poste.Redemarrer();
+                    }
+                }
+                finally
+                {
+                    fin = true;
+                    passants.Join();
+                }
+
+                Assert.True(poste.Form.Visible);
             }
         }
     }

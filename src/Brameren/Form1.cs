@@ -297,7 +297,7 @@ namespace Brameren
                {
             // Vérifier que l'application n'est pas deja lancée, sinon fermer
             int x = 0;
-            Process[] procs = Process.GetProcesses();
+            Process[] procs = Process.GetProcessesByName("Brameren");
             foreach (Process proc in procs)
             {
                 if (proc.ProcessName == "Brameren")
