@@ -334,8 +334,8 @@ namespace Brameren
                 Logiciel leLogiciel = (Logiciel)MesLogiciel[nomLogiciel];
                 if (e.ColumnIndex == 4)
                 {
-                    this.TelechargerDuMenu(leLogiciel);
-                    this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
+                    if (this.TelechargerDuMenu(leLogiciel))
+                        this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
                 }
                 if (e.ColumnIndex == 5)
                 {
@@ -502,7 +502,7 @@ namespace Brameren
                         this.Console("Lancement du patcher");
                         this.extraire_res(Brameren.Properties.Resources.UpdaterBrameren, Settings.DossierTemp + "\\UpdaterBrameren.exe");
                         Thread.Sleep(1000);
-                        this.lancerLogiciel(Settings.DossierTemp + "\\UpdaterBrameren.exe", Settings.server + " " + System.Windows.Forms.Application.StartupPath, "");
+                        this.lancerLogiciel(Settings.DossierTemp + "\\UpdaterBrameren.exe", Settings.server + " \"" + System.Windows.Forms.Application.StartupPath + "\"", "");
                         this.Close();
                         break;
                     case DialogResult.No:
@@ -539,7 +539,6 @@ namespace Brameren
 
         private void printRapport_BeginPrint(object sender,System.Drawing.Printing.PrintEventArgs e)
          {
-            MessageBox.Show(sender.ToString() + "   " + e.ToString());
             // Determine whether to print the entire file or only the
             // selected lines.
             char[] param = { '\n' };
@@ -588,9 +587,11 @@ namespace Brameren
                 if (topMargin >= e.MarginBounds.Bottom)
                 {
                     e.HasMorePages = true;
+                    printBrush.Dispose();
                     return;
                 }
             }
+            printBrush.Dispose();
 
             // Reset the number of lines printed so that you can 
             // print again.
@@ -805,8 +806,8 @@ namespace Brameren
         private void bt_ccleaner_Click(object sender, EventArgs e)
         {
             Logiciel leLogiciel = (Logiciel)MesLogiciel["CLEAN"];
-            this.TelechargerDuMenu(leLogiciel);
-            this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
+            if (this.TelechargerDuMenu(leLogiciel))
+                this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
         }
 
         private void bt_cleanmgr_Click(object sender, EventArgs e)
@@ -817,8 +818,8 @@ namespace Brameren
         private void bt_diskinfo_Click(object sender, EventArgs e)
         {
             Logiciel leLogiciel = (Logiciel)MesLogiciel["DINFO"];
-            this.TelechargerDuMenu(leLogiciel);
-            this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
+            if (this.TelechargerDuMenu(leLogiciel))
+                this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
         }
 
 
@@ -887,15 +888,15 @@ namespace Brameren
         private void reset_win_update_Click(object sender, EventArgs e)
         {
             Logiciel leLogiciel = (Logiciel)MesLogiciel["R_WUP"];
-            this.TelechargerDuMenu(leLogiciel);
-            this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", leLogiciel.nom);
+            if (this.TelechargerDuMenu(leLogiciel))
+                this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", leLogiciel.nom);
         }
 
         private void serv_repair_Click(object sender, EventArgs e)
         {
             Logiciel leLogiciel = (Logiciel)MesLogiciel["SEREP"];
-            this.TelechargerDuMenu(leLogiciel);
-            this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", leLogiciel.nom);
+            if (this.TelechargerDuMenu(leLogiciel))
+                this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", leLogiciel.nom);
         }
 
 
@@ -950,8 +951,8 @@ namespace Brameren
         private void bt_driver_booster_Click(object sender, EventArgs e)
         {
             Logiciel leLogiciel = (Logiciel)MesLogiciel["DRBP6"];
-            this.TelechargerDuMenu(leLogiciel);
-            this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
+            if (this.TelechargerDuMenu(leLogiciel))
+                this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
         }
 
         private void bt_regedit_Click(object sender, EventArgs e)
@@ -978,8 +979,8 @@ namespace Brameren
             Logiciel leLogiciel = (Logiciel)MesLogiciel["PARTW"];
             if (File.Exists(leLogiciel.dos_install + "\\partitionwizard.exe") == false)
             {
-                this.TelechargerDuMenu(leLogiciel);
-                this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
+                if (this.TelechargerDuMenu(leLogiciel))
+                    this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
             }
             else
             {
@@ -996,50 +997,50 @@ namespace Brameren
         private void bt_adwcleaner_Click(object sender, EventArgs e)
         {
             Logiciel leLogiciel = (Logiciel)MesLogiciel["ADWCL"];
-            this.TelechargerDuMenu(leLogiciel);
-            this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
+            if (this.TelechargerDuMenu(leLogiciel))
+                this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
         }
 
         private void bt_malware_Click(object sender, EventArgs e)
         {
             Logiciel leLogiciel = (Logiciel)MesLogiciel["MALWE"];
-            this.TelechargerDuMenu(leLogiciel);
-            this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
+            if (this.TelechargerDuMenu(leLogiciel))
+                this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
         }
 
         private void bt_roguekiller_Click(object sender, EventArgs e)
         {
             Logiciel leLogiciel = (Logiciel)MesLogiciel["RK_32"];
-            this.TelechargerDuMenu(leLogiciel);
-            this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
+            if (this.TelechargerDuMenu(leLogiciel))
+                this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
         }
 
         private void bt_antispyware_Click(object sender, EventArgs e)
         {
             Logiciel leLogiciel = (Logiciel)MesLogiciel["SPYWA"];
-            this.TelechargerDuMenu(leLogiciel);
-            this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
+            if (this.TelechargerDuMenu(leLogiciel))
+                this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
         }
 
         private void bt_tdskiller_Click(object sender, EventArgs e)
         {
             Logiciel leLogiciel = (Logiciel)MesLogiciel["TDSSK"];
-            this.TelechargerDuMenu(leLogiciel);
-            this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
+            if (this.TelechargerDuMenu(leLogiciel))
+                this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
         }
 
         private void bt_fsecure_Click(object sender, EventArgs e)
         {
             Logiciel leLogiciel = (Logiciel)MesLogiciel["FSECU"];
-            this.TelechargerDuMenu(leLogiciel);
-            this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
+            if (this.TelechargerDuMenu(leLogiciel))
+                this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
         }
 
         private void bt_win_dir_stat_Click(object sender, EventArgs e)
         {
             Logiciel leLogiciel = (Logiciel)MesLogiciel["WINDS"];
-            this.TelechargerDuMenu(leLogiciel);
-            this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
+            if (this.TelechargerDuMenu(leLogiciel))
+                this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
         }
 
         private void bt_tweaking_Click(object sender, EventArgs e)
@@ -1052,8 +1053,8 @@ namespace Brameren
             }
             else
             {
-                this.TelechargerDuMenu(leLogiciel);
-                this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
+                if (this.TelechargerDuMenu(leLogiciel))
+                    this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
             }
 
         }
@@ -1061,22 +1062,22 @@ namespace Brameren
         private void bt_wifi_key_Click(object sender, EventArgs e)
         {
             Logiciel leLogiciel = (Logiciel)MesLogiciel["WIFIK"];
-            this.TelechargerDuMenu(leLogiciel);
-            this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
+            if (this.TelechargerDuMenu(leLogiciel))
+                this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
         }
 
         private void bt_sauvegarde_Click(object sender, EventArgs e)
         {
             Logiciel leLogiciel = (Logiciel)MesLogiciel["SAVER"];
-            this.TelechargerDuMenu(leLogiciel);
-            this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
+            if (this.TelechargerDuMenu(leLogiciel))
+                this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
         }
 
         private void bt_auslogic_Click(object sender, EventArgs e)
         {
             Logiciel leLogiciel = (Logiciel)MesLogiciel["AUSLO"];
-            this.TelechargerDuMenu(leLogiciel);
-            this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
+            if (this.TelechargerDuMenu(leLogiciel))
+                this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
         }
         #endregion
     }

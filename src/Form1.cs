@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text.RegularExpressions;
@@ -22,7 +23,7 @@ namespace Brameren
             //Obtenir le bureau partagé#50
             string BP = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
             //Obtenir le numéro du poste
-            int num = (Convert.ToInt16((textBox2.Text)));
+            int.TryParse(textBox2.Text, out int num);
 
             //###############################
             //######ADWCLEANER###############
@@ -1912,6 +1913,7 @@ namespace Brameren
                                 else
                                 {
                                     MessageBox.Show("Erreur de configuration : sélectionnez un chemin valide! ");
+                                    Settings.NextEtape(); //Rien à déplacer : étape suivante
                                 }
                                 
                                 restart(60000);
@@ -2607,7 +2609,7 @@ namespace Brameren
                                 break;
                             case 2:
                                 Console("Programmation de Infos Brameren");
-                                planifierTache("Infos_Brameren", Settings.DossierTemp + "\\" + adwc.fichier, "ONCE /st " + Convert.ToString(DateTime.Now.Hour) + ":" + Convert.ToString(DateTime.Now.Minute + 1), true);
+                                planifierTache("Infos_Brameren", Settings.DossierTemp + "\\" + adwc.fichier, "ONCE /st " + DateTime.Now.AddMinutes(1).ToString("HH:mm", CultureInfo.InvariantCulture), true);
                                 
                                 restart(65000);
                                 break;
@@ -2639,7 +2641,7 @@ namespace Brameren
                         {
                             case 0:
                                 Console("Planification de la tache");
-                                planifierTache("SuppPassword", "C:\\Windows\\System32\\cmd.exe", "ONCE /st " + Convert.ToString(DateTime.Now.Hour) + ":" + Convert.ToString(DateTime.Now.Minute + 1), true); 
+                                planifierTache("SuppPassword", "C:\\Windows\\System32\\cmd.exe", "ONCE /st " + DateTime.Now.AddMinutes(1).ToString("HH:mm", CultureInfo.InvariantCulture), true); 
                                 restart(10000);
 
                                 break;
@@ -2682,7 +2684,7 @@ namespace Brameren
                         {
                             case 0:
                                 Console("Planification de la tache");
-                                planifierTache("ReloadPassword", "C:\\Windows\\System32\\cmd.exe", "ONCE /st " + Convert.ToString(DateTime.Now.Hour) + ":" + Convert.ToString(DateTime.Now.Minute + 1), true); 
+                                planifierTache("ReloadPassword", "C:\\Windows\\System32\\cmd.exe", "ONCE /st " + DateTime.Now.AddMinutes(1).ToString("HH:mm", CultureInfo.InvariantCulture), true); 
                                 restart(1000);
                                 break;
                             case 1:
@@ -2728,7 +2730,7 @@ namespace Brameren
                         {
                             case 0:
                                 //Si deja installé#
-                                if (File.Exists(adwc.dos_install + adwc.fichier))
+                                if (File.Exists(adwc.dos_install + "\\" + adwc.fichier))
                                 {
                                     Console(adwc.nom + " est déjà installé sur ce poste");
                                     Settings.sous_etape = 10;
@@ -2870,10 +2872,10 @@ namespace Brameren
                                 break;
                             case 2:
                                 Console("lancement...");
-                                planifierTache("SFC_SCANNOW", Settings.DossierTemp + "\\sfc_scannow.bat", "ONCE /st " + Convert.ToString(DateTime.Now.Hour) + ":" + Convert.ToString(DateTime.Now.Minute + 1), true); 
+                                planifierTache("SFC_SCANNOW", Settings.DossierTemp + "\\sfc_scannow.bat", "ONCE /st " + DateTime.Now.AddMinutes(1).ToString("HH:mm", CultureInfo.InvariantCulture), true); 
                                 try
                                 {
-                                    File.Delete(Settings.DossierTemp + adwc.fichier);
+                                    File.Delete(Settings.DossierTemp + "\\" + adwc.fichier);
                                 }
                                 catch (Exception ex)
                                 {
@@ -2934,10 +2936,10 @@ namespace Brameren
                                 break;
                             case 2:
                                 Console("lancement...");
-                                planifierTache("CHK_DSK", Settings.DossierTemp + "\\chk_dsk.bat", "ONCE /st " + Convert.ToString(DateTime.Now.Hour) + ":" + Convert.ToString(DateTime.Now.Minute + 1), true);
+                                planifierTache("CHK_DSK", Settings.DossierTemp + "\\chk_dsk.bat", "ONCE /st " + DateTime.Now.AddMinutes(1).ToString("HH:mm", CultureInfo.InvariantCulture), true);
                                 try
                                 {
-                                    File.Delete(Settings.DossierTemp + adwc.fichier);
+                                    File.Delete(Settings.DossierTemp + "\\" + adwc.fichier);
                                 }
                                 catch (Exception ex)
                                 {
@@ -3027,7 +3029,7 @@ namespace Brameren
 
                             case 0:
                             //Si le fihier existe déjà#
-                            if (!File.Exists(Settings.DossierTemp + "\\" + adwc.fichier))
+                            if (File.Exists(Settings.DossierTemp + "\\" + adwc.fichier))
                             {
                                 Settings.sous_etape++;
                                 restart(100);
@@ -3046,7 +3048,7 @@ namespace Brameren
                                 break;
                             case 2:
                                 Console("Programmation de la desinstallation");
-                                planifierTache("DesinstallerMaJW10", Settings.DossierTemp + "\\" + adwc.fichier, "ONCE /st " + Convert.ToString(DateTime.Now.Hour) + ":" + Convert.ToString(DateTime.Now.Minute + 1), true); 
+                                planifierTache("DesinstallerMaJW10", Settings.DossierTemp + "\\" + adwc.fichier, "ONCE /st " + DateTime.Now.AddMinutes(1).ToString("HH:mm", CultureInfo.InvariantCulture), true); 
                                 
                                 restart(60000);
                                 break;
@@ -3157,7 +3159,7 @@ namespace Brameren
                                 case 4:
                                     //je supprime le dossier Cc Support pour ne pas refaire la manip#
                                     Console("Suppression du dossier CC Support");
-                                    if (File.Exists(Settings.BureauPublic + "\\CC Support"))
+                                    if (Directory.Exists(Settings.BureauPublic + "\\CC Support"))
                                     {
                                         try
                                         {
@@ -3349,7 +3351,7 @@ namespace Brameren
                             case 2:
                             pb_etape.Increment(1);
                             Console("Verification d'absence du dossier Utilisateur dans " + Settings.DossierUser);
-                            if (Directory.Exists(Settings.DossierUser + "Picture\\"))
+                            if (Directory.Exists(Settings.DossierUser + "\\Pictures\\"))
                                 {
                                     pb_dos_utilisateur.Image = Properties.Resources.no;
                                 }
@@ -3389,7 +3391,7 @@ namespace Brameren
                             pb_etape.Increment(1);
                             Console("Verification UAC Activé");
                             RegistryKey writeKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Policies\System", RegistryKeyPermissionCheck.ReadWriteSubTree);
-                                if (writeKey.GetValue("EnableLUA").ToString() == "0")
+                                if (writeKey?.GetValue("EnableLUA")?.ToString() == "0") //valeur absente : UAC activé par défaut
                                 {
                                     pb_uac.Image = Properties.Resources.no;
                                 }
@@ -3397,6 +3399,7 @@ namespace Brameren
                                 {
                                     pb_uac.Image = Properties.Resources.yes;
                                 }
+                                writeKey?.Close();
                                 restart(500);
                                 break;
                             case 6:
@@ -3441,7 +3444,7 @@ namespace Brameren
                             case 9:
                             pb_etape.Increment(1);
                             Console("Verification d'absence du dossier Brameren");
-                            if (Directory.Exists("C:\\Windows\\SoftwareDistribution\\Download\\"))
+                            if (Directory.Exists(Settings.DossierTemp))
                                 {
                                     pb_dos_brameren.Image = Properties.Resources.no;
                                 }
@@ -3472,13 +3475,19 @@ namespace Brameren
                                 try
                                 {
                                     CreateRestorePointCs.RestorePoint.RestoreType _rt = CreateRestorePointCs.RestorePoint.RestoreType.Checkpoint;
-                                    RestorePointService.StartRestore("Brameren", _rt);
+                                    if (RestorePointService.StartRestore("Brameren", _rt))
+                                    {
+                                        Console("Le point de restauration a bien été crée");
+                                    }
+                                    else
+                                    {
+                                        Console("Le point de restauration n'a pas pu être créé");
+                                    }
                                 }
                                 catch (Exception ex)
                                 {
                                     ConsoleErrors(ex, "PointRestauration");
                                 }
-                            Console("Le point de restauration a bien été crée");
                             restart(500);
                             break;
 
@@ -3506,6 +3515,7 @@ namespace Brameren
                                 {
                                     ConsoleErrors(ex, "Désactiver services démarrage");
                                 }
+                                key?.Close();
                                 Settings.NextEtape();
                                 restart(500);
                                 break;

@@ -34,11 +34,14 @@ namespace Brameren.Tests
             using (Poste poste = new Poste())
             {
                 Parametres p = Poste.ParametresDeTest();
-                p.server = "http://localhost:9/";
-                poste.Demarrer(p);
+                foreach (string serveur in new[] { "http://localhost:9/", "localhost/" })
+                {
+                    p.server = serveur;
+                    poste.Demarrer(p);
 
-                Assert.StartsWith("ERREUR : PAS D'ACCES AU SERVEUR", poste.Console);
-                Assert.Equal(0, poste.Champ<DataGridView>("dg_logiciel").Rows.Count);
+                    Assert.StartsWith("ERREUR : PAS D'ACCES AU SERVEUR", poste.Console);
+                    Assert.Equal(0, poste.Champ<DataGridView>("dg_logiciel").Rows.Count);
+                }
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -25,6 +26,7 @@ namespace Brameren.Tests
             using (Poste poste = new Poste())
             {
                 poste.Demarrer();
+                poste.Champ<TextBox>("textBox2").Text = "";
                 poste.Lancer("Net_WinCleanup", "Des_service_start");
 
                 Assert.Contains("Informations : ", poste.Messages.First());
@@ -148,34 +150,41 @@ namespace Brameren.Tests
             }
         }
 
+        private static readonly string[] cles = { "Desktop", "Favorites", "My Music", "My Pictures", "My Video", "Personal",
+            "{374DE290-123F-4565-9164-39C4925E467B}", "{56784854-C6CB-462B-8169-88E350ACB882}", "{4C5C32FF-BB9D-43B0-B5B4-2D72E54EAAA4}",
+            "{7D1D3A04-DEBB-4115-95CF-2F29DA2920DA}", "{BFB9D5E0-C6A9-404C-B2B2-AE6DB6AF4968}" };
+        private static readonly string[] dossiers = { "Desktop", "Favorites", "Music", "Pictures", "Videos", "Documents", "Downloads", "Contacts", "Saved Games", "Searches", "Links" };
+        private const string explorer = "\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\";
+
+        // Les dossiers de l'utilisateur sid dans le dossier du poste, chacun avec un fichier, et les deux clés qui les nomment
+        private static void DossiersUtilisateur(Poste poste, string sid)
+        {
+            foreach (string nom in new[] { "Shell Folders", "User Shell Folders" })
+            {
+                using (RegistryKey cle = Registry.Users.CreateSubKey(sid + explorer + nom))
+                {
+                    for (int i = 0; i < cles.Length; i++)
+                    {
+                        string source = Path.Combine(poste.Dossier, "Utilisateur", dossiers[i]);
+                        Directory.CreateDirectory(source);
+                        File.WriteAllText(Path.Combine(source, "exemple.txt"), dossiers[i]);
+                        cle.SetValue(cles[i], source);
+                    }
+                }
+            }
+        }
+
         [Fact]
         public void FichierUser_DeplaceLesDossiersEtRedirigeLeRegistre()
         {
             string sid = "S-1-5-21-" + Guid.NewGuid().ToString("N");
-            string[] cles = { "Desktop", "Favorites", "My Music", "My Pictures", "My Video", "Personal",
-                "{374DE290-123F-4565-9164-39C4925E467B}", "{56784854-C6CB-462B-8169-88E350ACB882}", "{4C5C32FF-BB9D-43B0-B5B4-2D72E54EAAA4}",
-                "{7D1D3A04-DEBB-4115-95CF-2F29DA2920DA}", "{BFB9D5E0-C6A9-404C-B2B2-AE6DB6AF4968}" };
-            string[] dossiers = { "Desktop", "Favorites", "Music", "Pictures", "Videos", "Documents", "Downloads", "Contacts", "Saved Games", "Searches", "Links" };
-            const string explorer = "\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\";
             try
             {
                 using (Poste poste = new Poste())
                 {
                     string destination = Path.Combine(poste.Dossier, "D");
                     Directory.CreateDirectory(destination);
-                    foreach (string nom in new[] { "Shell Folders", "User Shell Folders" })
-                    {
-                        using (RegistryKey cle = Registry.Users.CreateSubKey(sid + explorer + nom))
-                        {
-                            for (int i = 0; i < cles.Length; i++)
-                            {
-                                string source = Path.Combine(poste.Dossier, "Utilisateur", dossiers[i]);
-                                Directory.CreateDirectory(source);
-                                File.WriteAllText(Path.Combine(source, "exemple.txt"), dossiers[i]);
-                                cle.SetValue(cles[i], source);
-                            }
-                        }
-                    }
+                    DossiersUtilisateur(poste, sid);
                     Parametres p = Poste.ParametresDeTest();
                     p.SID = sid;
                     poste.Demarrer(p);
@@ -202,6 +211,67 @@ namespace Brameren.Tests
             finally
             {
                 Registry.Users.DeleteSubKeyTree(sid);
+            }
+        }
+
+        [Fact]
+        public void FichierUser_PasseUnCheminInvalideGardeCeQuiNEstPasCopieEtLesDossiersInconnus()
+        {
+            string sid = "S-1-5-21-" + Guid.NewGuid().ToString("N");
+            try
+            {
+                using (Poste poste = new Poste())
+                {
+                    string destination = Path.Combine(poste.Dossier, "D");
+                    DossiersUtilisateur(poste, sid);
+                    using (RegistryKey cle = Registry.Users.OpenSubKey(sid + explorer + "Shell Folders", true))
+                    {
+                        cle.DeleteValue("Favorites");
+                    }
+                    // Un lien vers un dossier absent à la place de la copie de Music\exemple.txt : cette copie échoue
+                    Directory.CreateDirectory(Path.Combine(destination, "Music"));
+                    Process.Start("ln", "-s /absent/exemple.txt \"" + Path.Combine(destination, "Music", "exemple.txt") + "\"").WaitForExit();
+                    Parametres p = Poste.ParametresDeTest();
+                    p.SID = sid;
+                    poste.Demarrer(p);
+                    poste.Champ<TextBox>("tb_chemin").Text = Path.Combine(poste.Dossier, "absent");
+
+                    poste.Lancer("FichierUser");
+                    Assert.Contains(poste.Messages, m => m.Contains("sélectionnez un chemin valide"));
+                    poste.Appeler("timer_Tick", null, EventArgs.Empty);
+                    Assert.True(poste.Fini(1000), poste.Console);
+
+                    poste.Champ<TextBox>("tb_chemin").Text = destination;
+                    poste.Lancer("FichierUser");
+                    Assert.True(Poste.Attendre(() => poste.Settings.etat), poste.Console);
+
+                    Assert.Equal("Documents", File.ReadAllText(Path.Combine(destination, "Documents", "exemple.txt")));
+                    Assert.False(Directory.Exists(Path.Combine(poste.Dossier, "Utilisateur", "Documents")));
+                    Assert.Equal("Music", File.ReadAllText(Path.Combine(poste.Dossier, "Utilisateur", "Music", "exemple.txt")));
+                    Assert.Contains("ERREUR lors de [Copier fichiers]", poste.Champ<RichTextBox>("console_rapport").Text);
+                    Assert.Equal("Favorites", File.ReadAllText(Path.Combine(poste.Dossier, "Utilisateur", "Favorites", "exemple.txt")));
+                    Assert.False(Directory.Exists(Path.Combine(destination, "Favorites")));
+                    Assert.DoesNotContain(poste.Messages, m => m.StartsWith("Erreur"));
+                }
+            }
+            finally
+            {
+                Registry.Users.DeleteSubKeyTree(sid);
+            }
+        }
+
+        [Fact]
+        public void DesMaJW10_TelechargeLOutilPuisPlanifieLaDesinstallation()
+        {
+            using (Poste poste = new Poste())
+            {
+                poste.Demarrer();
+                poste.Lancer("Des_MaJ_W10");
+
+                Assert.True(Poste.Attendre(() => File.Exists("schtasks.log")), poste.Console);
+                Assert.StartsWith("/create /tn DesinstallerMaJW10 /tr C:\\Brameren\\des_maj_w10.exe", File.ReadAllText("schtasks.log"));
+                Assert.True(File.Exists("C:\\Brameren\\des_maj_w10.zip"));
+                poste.Champ<Button>("bt_stop").PerformClick();
             }
         }
 

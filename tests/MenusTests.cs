@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -21,6 +22,49 @@ namespace Brameren.Tests
                 Assert.True(Poste.Attendre(() => File.Exists("explorer.log")));
                 Assert.Equal("C:\\Users\\" + Environment.UserName + "\\AppData\\Local\\Google\\Chrome", File.ReadAllText("explorer.log").Trim());
                 Assert.True(poste.Form.Visible);
+            }
+        }
+
+        private static int Lancements(Poste poste, string fichier)
+        {
+            return poste.Champ<RichTextBox>("console_rapport").Text.Split('\n').Count(l => l.Contains("[Erreur" + fichier + "]"));
+        }
+
+        [Fact]
+        public void OutilsDuMenu_LancesUneFoisApresLeTelechargementEtPasSurUnEchec()
+        {
+            using (Poste poste = new Poste())
+            using (ServeurLent serveur = new ServeurLent(File.ReadAllBytes(Path.Combine(Machine.Depot, "stubs", "serveur", "outils", "archive.zip"))))
+            {
+                poste.Demarrer();
+                Hashtable bibliotheque = poste.Champ<Hashtable>("MesLogiciel");
+                // Sous Mono, chaque lancement d'un outil factice s'inscrit au rapport (fichier non exécutable)
+                var outils = new[]
+                {
+                    ("SEREP", "réparerLesServicesToolStripMenuItem", "C:\\Brameren\\ServicesRepair.exe"),
+                    ("DINFO", "diskInfoToolStripMenuItem", "C:\\Brameren\\7z.exe"),
+                };
+                foreach (var (code, menu, lance) in outils)
+                {
+                    ((Logiciel)bibliotheque[code]).dl_url = serveur.Adresse;
+                    poste.Champ<ToolStripMenuItem>(menu).PerformClick();
+                    Poste.Pomper(500);
+                    Assert.Equal(0, Lancements(poste, lance));
+
+                    serveur.Liberer();
+                    Assert.True(Poste.Attendre(() => Lancements(poste, lance) > 0), poste.Champ<RichTextBox>("console_rapport").Text);
+                    Poste.Pomper(1000);
+                    Assert.Equal(1, Lancements(poste, lance));
+                }
+                Assert.True(Poste.Attendre(() => Lancements(poste, "C:\\Brameren\\DiskInfo.exe") == 1));
+
+                ((Logiciel)bibliotheque["DRICL"]).dl_url = "http://localhost/outils/absent.exe";
+                poste.Champ<ToolStripMenuItem>("driversCloudsToolStripMenuItem").PerformClick();
+                Assert.True(Poste.Attendre(() => poste.Champ<RichTextBox>("console_rapport").Text.Contains("(404)")));
+                Poste.Pomper(500);
+                Assert.Equal(0, Lancements(poste, "C:\\Brameren\\driverscloud.exe"));
+                Assert.False(File.Exists("C:\\Brameren\\driverscloud.exe"));
+                Assert.Empty(poste.Messages);
             }
         }
 

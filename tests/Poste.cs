@@ -3,8 +3,11 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
@@ -60,6 +63,59 @@ namespace Brameren.Tests
         }
     }
 
+    // Serveur HTTP qui envoie son en-tête sans longueur, puis le contenu quand le test le libère
+    public sealed class ServeurLent : IDisposable
+    {
+        private readonly TcpListener ecoute = new TcpListener(IPAddress.Loopback, 0);
+        private readonly AutoResetEvent libre = new AutoResetEvent(false);
+
+        public ServeurLent(byte[] contenu)
+        {
+            ecoute.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        using (TcpClient client = ecoute.AcceptTcpClient())
+                        {
+                            NetworkStream flux = client.GetStream();
+                            StreamReader requete = new StreamReader(flux);
+                            while (!string.IsNullOrEmpty(requete.ReadLine()))
+                            {
+                            }
+                            byte[] entete = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\n\r\n");
+                            flux.Write(entete, 0, entete.Length);
+                            libre.WaitOne();
+                            flux.Write(contenu, 0, contenu.Length);
+                        }
+                    }
+                }
+                catch (Exception)
+                {
+                    //Serveur arrêté
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        public string Adresse
+        {
+            get { return "http://localhost:" + ((IPEndPoint)ecoute.LocalEndpoint).Port + "/outil"; }
+        }
+
+        public void Liberer()
+        {
+            libre.Set();
+        }
+
+        public void Dispose()
+        {
+            ecoute.Stop();
+            libre.Set();
+        }
+    }
+
     [CollectionDefinition("Brameren")]
     public class CollectionBrameren : ICollectionFixture<Machine>
     {
@@ -89,6 +145,13 @@ namespace Brameren.Tests
             repondeur.Interval = 100;
             repondeur.Tick += Repondre;
             repondeur.Start();
+            Application.ThreadException += NoterException;
+        }
+
+        // Une exception dans un événement de Form1 (sinon Mono ouvre une boîte qui bloque le test)
+        private void NoterException(object sender, ThreadExceptionEventArgs e)
+        {
+            Messages.Add("Exception : " + e.Exception);
         }
 
         public static Parametres ParametresDeTest()
@@ -218,6 +281,7 @@ namespace Brameren.Tests
         {
             repondeur.Stop();
             repondeur.Dispose();
+            Application.ThreadException -= NoterException;
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 f.Dispose();

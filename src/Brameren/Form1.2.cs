@@ -146,14 +146,19 @@ namespace Brameren
 
         public void ConsoleErrors(Exception e, string tache)
         {
+            if (console_rapport.InvokeRequired) //Appel depuis le déplacement des fichiers (bg_worker)
+            {
+                console_rapport.Invoke(new Action(() => ConsoleErrors(e, tache)));
+                return;
+            }
             console_rapport.Text = DateTime.Now.ToString("HH:mm") + " - " + "ERREUR lors de [" + tache + "] " + e.Message + "\n" + console_rapport.Text;
         }
 
         private void ConsoleDureeTache(TimeSpan debut, TimeSpan fin, string nomtache)
         {
-            ecart_jour = (int)fin.TotalDays - (int)debut.TotalDays;
-            ecart_heure = (int)fin.TotalHours - (int)debut.TotalHours;
-            ecart_minutes = (int)fin.TotalMinutes - (int)debut.TotalMinutes;
+            ecart_jour = (fin - debut).Days;
+            ecart_heure = (fin - debut).Hours;
+            ecart_minutes = (fin - debut).Minutes;
             console_rapport.Text = DateTime.Now.ToString("HH:mm") + " - " + "INFO : " + ecart_jour + " jour(s) " + ecart_heure + " heure(s) " + ecart_minutes + " minute(s) pour effectuer " + nomtache + "\n" + console_rapport.Text;
         }
 
@@ -240,8 +245,7 @@ namespace Brameren
 
             if (extension == "zip")
             {
-                string[] nomFichier = fichier_source.Split('.');
-                fichier_source = nomFichier[0] + "." + extension;
+                fichier_source = Path.ChangeExtension(fichier_source, extension);
             }
 
             if (File.Exists(fichier_source))
@@ -266,8 +270,7 @@ namespace Brameren
         {
             if (extension == "zip")
             {
-                string[] nomFichier = destination.Split('.');
-                destination = nomFichier[0] + "." + extension;
+                destination = Path.ChangeExtension(destination, extension);
             }
 
             try
@@ -275,7 +278,7 @@ namespace Brameren
                 var client = new WebClient();
                 client.DownloadProgressChanged += client_DownloadProgressChanged;
                 client.DownloadFileCompleted += client_DownloadFileCompleted;
-                client.DownloadFileAsync(new Uri(url), destination);
+                client.DownloadFileAsync(new Uri(url), destination, destination);
                 lb_pb_etape.Text = "Téléchargement de '" + Path.GetFileName(destination) + "' en cours...";
             }
             catch (Exception ex)
@@ -284,9 +287,11 @@ namespace Brameren
             }
         }
 
-        private void TelechargerDuMenu(Logiciel l)
+        //Vrai si le logiciel est déjà là, à lancer par l'appelant ; sinon la fin du téléchargement le lance
+        private bool TelechargerDuMenu(Logiciel l)
         {
             DialogResult dialogResultLogiciel = DialogResult.No;
+            bool present = false;
 
             Settings.ExecuterDuMenu = l;
 
@@ -305,16 +310,18 @@ namespace Brameren
 
                         if (l.extension == "zip")
                         {
-                            string[] fichierSansExt = l.fichier.Split('.');
-                            string fichierZIP = fichierSansExt[0] + "." + l.extension;
+                            string fichierZIP = Path.ChangeExtension(l.fichier, l.extension);
                             if (!File.Exists(Settings.DossierTemp + "\\" + fichierZIP))
                             {
                                 Telecharger(l.dl_url, Settings.DossierTemp + "\\" + l.fichier, l.extension);
                                 Thread.Sleep(500);
                             }
-
-                            dezipper(Settings.DossierTemp + "\\" + l.fichier, Settings.DossierTemp, l.extension);
-                            Thread.Sleep(500);
+                            else
+                            {
+                                dezipper(Settings.DossierTemp + "\\" + l.fichier, Settings.DossierTemp, l.extension);
+                                Thread.Sleep(500);
+                                present = true;
+                            }
                         }
                         else
                         {
@@ -362,6 +369,7 @@ namespace Brameren
                     {
                         FileInfo fileInfoClean = new FileInfo(Settings.DossierTemp + "\\" + l.fichier);
                         long poidClean = fileInfoClean.Length;
+                        present = poidClean != 0;
                         if (poidClean == 0)
                         {
                             MessageBox.Show("Fichier corrompu, taille du fichier : " + poidClean + " Octet");
@@ -375,12 +383,16 @@ namespace Brameren
                     ConsoleErrors(e, "Telechargement depuis menu");
                 }
 
-                Settings.dl = "menu";
+                if (!present)
+                {
+                    Settings.dl = "menu";
+                }
             }
             catch (Exception e)
             {
                 ConsoleErrors(e, "Téléchargement menu");
             }
+            return present;
         }
 
         #endregion
@@ -390,7 +402,7 @@ namespace Brameren
         {
             double bytesIn = double.Parse(e.BytesReceived.ToString());
             double totalBytes = double.Parse(e.TotalBytesToReceive.ToString());
-            double percentage = bytesIn / totalBytes * 100;
+            double percentage = totalBytes > 0 ? bytesIn / totalBytes * 100 : 0; //taille inconnue : -1
             pb_etape.Value = int.Parse(Math.Truncate(percentage).ToString());
         }
 
@@ -398,7 +410,20 @@ namespace Brameren
 
         void client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            ((WebClient)sender).Dispose();
             lb_pb_etape.Text = "Téléchargement terminé !";
+            if (e.Error != null)
+            {
+                lb_pb_etape.Text = "Échec du téléchargement !";
+                ConsoleErrors(e.Error, "Téléchargement " + Path.GetFileName((string)e.UserState));
+                supprFichier((string)e.UserState);
+                if (Settings.dl == "xml" || Settings.dl == "menu") //ni bibliothèque à lire, ni logiciel à lancer
+                {
+                    Settings.dl = "";
+                    pb_etape.Value = 0;
+                    return;
+                }
+            }
             switch (Settings.dl)
             {
                 case "xml":
@@ -421,7 +446,7 @@ namespace Brameren
                                     Console("Lancement du patcher");
                                     extraire_res(Resources.UpdaterBrameren, Settings.DossierTemp + "\\UpdaterBrameren.exe");
                                     Thread.Sleep(1000);
-                                    lancerLogiciel((Settings.DossierTemp + "\\UpdaterBrameren.exe"), Settings.server + " " + Application.StartupPath);
+                                    lancerLogiciel((Settings.DossierTemp + "\\UpdaterBrameren.exe"), Settings.server + " \"" + Application.StartupPath + "\"");
                                     Close();
                                     break;
                                 case DialogResult.No:
@@ -641,8 +666,10 @@ namespace Brameren
         private void réparerLesServicesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Logiciel l = (Logiciel)MesLogiciel["SEREP"];
-            TelechargerDuMenu(l);
-            lancerLogiciel((Settings.DossierTemp + "\\" + l.fichier));
+            if (TelechargerDuMenu(l))
+            {
+                lancerLogiciel((Settings.DossierTemp + "\\" + l.fichier));
+            }
         }
 
         private void driverBoosterToolStripMenuItem_Click(object sender, EventArgs e)
@@ -650,10 +677,9 @@ namespace Brameren
             Logiciel l = (Logiciel)MesLogiciel["DRBP6"];
 
             //Verif si logi existe
-            if (!File.Exists(Settings.DossierTemp + "\\" + l.fichier))
+            if (!File.Exists(Settings.DossierTemp + "\\" + l.fichier) && !TelechargerDuMenu((Logiciel)MesLogiciel["DRBP6"])) //lancé à la fin du téléchargement
             {
-                TelechargerDuMenu((Logiciel)MesLogiciel["DRBP6"]);
-                Thread.Sleep(2000);
+                return;
             }
 
             lancerLogiciel((Settings.DossierTemp + "\\" + l.fichier));
@@ -662,8 +688,10 @@ namespace Brameren
         private void driversCloudsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Logiciel l = (Logiciel)MesLogiciel["DRICL"];
-            TelechargerDuMenu((Logiciel)MesLogiciel["DRICL"]);
-            lancerLogiciel((Settings.DossierTemp + "\\" + l.fichier));
+            if (TelechargerDuMenu((Logiciel)MesLogiciel["DRICL"]))
+            {
+                lancerLogiciel((Settings.DossierTemp + "\\" + l.fichier));
+            }
         }
         #endregion
         #region Disques
@@ -696,14 +724,9 @@ namespace Brameren
         private void diskInfoToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
             Logiciel l = (Logiciel)MesLogiciel["DINFO"];
-            if (!File.Exists(Settings.DossierTemp + "\\" + l.fichier))
+            if (!File.Exists(Settings.DossierTemp + "\\" + l.fichier) && !TelechargerDuMenu(l)) //décompressé et lancé à la fin du téléchargement
             {
-                Console("Téléchargement de " + l.nom);
-                Telecharger(l.dl_url, Settings.DossierTemp + "\\DiskInfo.zip", "exe");
-                Thread.Sleep(2000);
-                Console("Décompression des fichiers " + l.nom);
-                dezipper(Settings.DossierTemp + "\\DiskInfo.zip", Settings.DossierTemp, "exe");
-                Thread.Sleep(2000);
+                return;
             }
 
             Console("Lancement de " + l.nom);
@@ -714,12 +737,9 @@ namespace Brameren
         private void scannerLeReseauToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Logiciel l = (Logiciel)MesLogiciel["IPSCA"];
-            if (!File.Exists(Settings.DossierTemp + "\\" + l.fichier))
+            if (!File.Exists(Settings.DossierTemp + "\\" + l.fichier) && !TelechargerDuMenu(l)) //lancé à la fin du téléchargement
             {
-                Console("Téléchargement de " + l.nom);
-                Telecharger(l.dl_url, Settings.DossierTemp + "\\" + l.fichier, "exe");
-                Thread.Sleep(2000);
-
+                return;
             }
 
             Console("Lancement de " + l.nom);
@@ -785,10 +805,12 @@ namespace Brameren
                 if (y >= e.MarginBounds.Bottom)
                 {
                     e.HasMorePages = true;
+                    brush.Dispose();
                     return;
                 }
             }
 
+            brush.Dispose();
             linesPrinted = 0;
             e.HasMorePages = false;
         }
@@ -934,7 +956,8 @@ namespace Brameren
 
                 }
 
-                if (suppression == true)
+                //Un fichier non copié reste dans le dossier source, et le dossier avec lui
+                if (suppression == true && Array.TrueForAll(Directory.GetFiles(sourceDir, "*", SearchOption.AllDirectories), f => Path.GetFileName(f) == "desktop.ini"))
                 {
                     try
                     {
@@ -978,6 +1001,7 @@ namespace Brameren
                         catch (Exception ex)
                         {
                             ConsoleErrors(ex, "Copier fichiers");
+                            return result; //sans copie, l'original reste
                         }
                         if (suppression == true)
                         {
@@ -1012,10 +1036,19 @@ namespace Brameren
             string[] regKey = { "Desktop", "Favorites", "My Music", "My Pictures", "My Video", "Personal", "{374DE290-123F-4565-9164-39C4925E467B}", "{56784854-C6CB-462B-8169-88E350ACB882}", "{4C5C32FF-BB9D-43B0-B5B4-2D72E54EAAA4}", "{7D1D3A04-DEBB-4115-95CF-2F29DA2920DA}", "{BFB9D5E0-C6A9-404C-B2B2-AE6DB6AF4968}" };
             string[] dossiers_base = { "Desktop", "Favorites", "Music", "Pictures", "Videos", "Documents", "Downloads", "Contacts", "Saved Games", "Searches", "Links" };
 
+            if (dossier_source == null || dossier_dest == null)
+            {
+                throw new InvalidOperationException("Dossiers de l'utilisateur " + Settings.SID + " introuvables dans le registre");
+            }
+
             dezipper(Settings.DossierTemp + "\\save_p.Utilisateur.zip", Settings.destination);
 
             for (int i = 0; i < dossiers_base.Length; i++)
             {
+                if (dossier_source.GetValue(regKey[i]) == null) //Dossier absent de ce profil
+                {
+                    continue;
+                }
                 //Dossier source
                 Settings.source = dossier_source.GetValue(regKey[i]).ToString();
                 //Compte le nombre de fichier dans le dossier source
@@ -1028,6 +1061,8 @@ namespace Brameren
                 dossier_source.SetValue(regKey[i], Settings.destination + "\\" + dossiers_base[i]);
                 dossier_dest.SetValue(regKey[i], Settings.destination + "\\" + dossiers_base[i]);
             }
+            dossier_source.Close();
+            dossier_dest.Close();
         }
 
         private void bgw_load_ProgressChanged(object sender, ProgressChangedEventArgs e)

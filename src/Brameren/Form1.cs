@@ -361,7 +361,7 @@ namespace Brameren
             console.Text = Settings.Rapport;
             charger_ActionDispo();
             String[] srv = Settings.server.Split('/');
-            String[] srv2 = srv[2].Split(':');
+            String[] srv2 = (srv.Length > 2 ? srv[2] : "").Split(':'); //sans "http://" : pas de serveur
             String srv3 = srv2[0].ToString();
             if (srv2.Length == 1)
             {

@@ -114,7 +114,7 @@ namespace Brameren
                         operatingSystem = "95";
                         break;
                     case 10:
-                        if (vs.Revision.ToString() == "2222A")
+                        if (vs.Build == 2222) //98 Second Edition : 4.10.2222 A
                         {
                             operatingSystem = "98SE";
                         }

@@ -14,9 +14,10 @@ namespace Brameren.Properties
 
         private static byte[] Octets(string nom)
         {
+            using (Stream flux = Flux(nom))
             using (MemoryStream memoire = new MemoryStream())
             {
-                Flux(nom).CopyTo(memoire);
+                flux.CopyTo(memoire);
                 return memoire.ToArray();
             }
         }
