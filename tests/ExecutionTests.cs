@@ -106,7 +106,7 @@ namespace Brameren.Tests
                                         "pb_dos_veille", "pb_dos_rapport", "pb_dos_restauration", "pb_dos_brameren" };
 
                     poste.Champ<TabControl>("gb_rapport").SelectedIndex = 2;
-                    poste.Champ<Button>("bt_verfiier").PerformClick();
+                    poste.Champ<Button>("bt_verifier").PerformClick();
                     Assert.True(Poste.Attendre(() => poste.Console.Contains("Toutes les verifications sont terminées")), poste.Console);
                     Assert.All(images, i => Assert.Contains(Couleur(poste.Champ<PictureBox>(i).Image), new[] { Oui, Non }));
                     Assert.Equal(Oui, Couleur(poste.Champ<PictureBox>("pb_hibernation").Image));
@@ -116,7 +116,7 @@ namespace Brameren.Tests
                     File.WriteAllText("C:\\hiberfile.sys", "");
                     File.WriteAllText(Path.Combine("C:\\Windows\\SoftwareDistribution\\Download\\", "maj.cab"), "");
                     poste.Champ<RichTextBox>("console").Text = "";
-                    poste.Champ<Button>("bt_verfiier").PerformClick();
+                    poste.Champ<Button>("bt_verifier").PerformClick();
                     Assert.True(Poste.Attendre(() => poste.Console.Contains("Toutes les verifications sont terminées")), poste.Console);
                     Assert.Equal(Non, Couleur(poste.Champ<PictureBox>("pb_hibernation").Image));
                     Assert.Equal(Non, Couleur(poste.Champ<PictureBox>("pb_dos_maj").Image));

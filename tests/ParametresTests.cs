@@ -21,7 +21,7 @@ namespace Brameren.Tests
                 TextBox etape = poste.Champ<TextBox>("tb_etape");
                 sid.Text = "S-1-5-21-42";
                 etape.Text = "3";
-                poste.Champ<Button>("tb_enregistrer").PerformClick();
+                poste.Champ<Button>("bt_enregistrer").PerformClick();
                 sid.Text = "";
                 etape.Text = "";
                 poste.Champ<Button>("bt_rafraichir").PerformClick();
@@ -49,7 +49,7 @@ namespace Brameren.Tests
                 poste.Demarrer();
                 poste.Champ<ToolStripMenuItem>("ModeAvanceToolStripMenuItem").PerformClick();
                 Rectangle ecran = Screen.PrimaryScreen.Bounds;
-                poste.Champ<CheckBox>("bt_click").Checked = false;
+                poste.Champ<CheckBox>("cb_cliquer").Checked = false;
                 poste.Champ<TextBox>("tb_processus").Text = "";
                 var attendus = new[]
                 {

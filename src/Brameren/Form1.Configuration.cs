@@ -24,7 +24,7 @@ namespace Brameren
         //Démarrage du processus d'init du poste de travail
         #region Démarrage du processus d'init du poste de travail
 
-        private void bgwDesign_RunWorkerCompleted(Object sender, RunWorkerCompletedEventArgs e)
+        private void bg_worker_RunWorkerCompleted(Object sender, RunWorkerCompletedEventArgs e)
         {
             Settings.etat = true;
 
@@ -252,7 +252,7 @@ namespace Brameren
         #region Enregistre la configuration
 
         //Enregistrer 
-        private void tb_enregistrer_Click(object sender, System.EventArgs e)
+        private void bt_enregistrer_Click(object sender, System.EventArgs e)
         {
             Settings.server = tb_server.Text;
             Settings.etape = Convert.ToInt32(tb_etape.Text);
@@ -306,7 +306,7 @@ namespace Brameren
                 point_de_depart = rb_bot_left.Text;
             if (rb_bot_right.Checked == true)
                 point_de_depart = rb_bot_right.Text;
-            if (bt_click.Checked == false)
+            if (cb_cliquer.Checked == false)
                 etat_mouse = "none";
             
             Thread.Sleep(1000);
@@ -407,7 +407,7 @@ namespace Brameren
         
         //Fonction du clic doite du DataGrid
         #region Fonction clic droit dgLogiciel
-        private void mauvaisToolStripMenuItem_Click(object sender, System.EventArgs e)
+        private void fastToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             Settings.vitesse = 1;
             this.normalToolStripMenuItem.Checked = false;
@@ -421,7 +421,7 @@ namespace Brameren
             this.slowToolStripMenuItem.Checked = false;
             this.normalToolStripMenuItem.Checked=true;
         }
-        private void rapideToolStripMenuItem_Click(object sender, System.EventArgs e)
+        private void slowToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             Settings.vitesse = 3;
             this.fastToolStripMenuItem.Checked = false;

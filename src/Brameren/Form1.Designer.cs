@@ -54,7 +54,7 @@ namespace Brameren
             this.bt_charger = new System.Windows.Forms.Button();
             this.bt_all_checked = new System.Windows.Forms.Button();
             this.bt_all_unchecked = new System.Windows.Forms.Button();
-            this.bt_verfiier = new System.Windows.Forms.Button();
+            this.bt_verifier = new System.Windows.Forms.Button();
             this.pb_hibernation = new System.Windows.Forms.PictureBox();
             this.lb_hibernation = new System.Windows.Forms.Label();
             this.pb_dos_utilisateur = new System.Windows.Forms.PictureBox();
@@ -138,7 +138,7 @@ namespace Brameren
             this.tb_OS = new System.Windows.Forms.TextBox();
             this.lb_vitesse = new System.Windows.Forms.Label();
             this.bt_rafraichir = new System.Windows.Forms.Button();
-            this.tb_enregistrer = new System.Windows.Forms.Button();
+            this.bt_enregistrer = new System.Windows.Forms.Button();
             this.gb_test = new System.Windows.Forms.GroupBox();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.rb_top_left = new System.Windows.Forms.RadioButton();
@@ -153,7 +153,7 @@ namespace Brameren
             this.tb_y = new System.Windows.Forms.TextBox();
             this.label31 = new System.Windows.Forms.Label();
             this.tb_processus = new System.Windows.Forms.TextBox();
-            this.bt_click = new System.Windows.Forms.CheckBox();
+            this.cb_cliquer = new System.Windows.Forms.CheckBox();
             this.bt_cliquer = new System.Windows.Forms.Button();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.label29 = new System.Windows.Forms.Label();
@@ -373,7 +373,7 @@ namespace Brameren
             // 
             // tabPage5
             // 
-            this.tabPage5.Controls.Add(this.bt_verfiier);
+            this.tabPage5.Controls.Add(this.bt_verifier);
             this.tabPage5.Controls.Add(this.pb_hibernation);
             this.tabPage5.Controls.Add(this.lb_hibernation);
             this.tabPage5.Controls.Add(this.pb_dos_utilisateur);
@@ -586,15 +586,15 @@ namespace Brameren
             this.bt_all_unchecked.UseVisualStyleBackColor = true;
             this.bt_all_unchecked.Click += new System.EventHandler(this.bt_all_unchecked_Click_1);
             // 
-            // bt_verfiier
+            // bt_verifier
             // 
-            this.bt_verfiier.Location = new System.Drawing.Point(6, 6);
-            this.bt_verfiier.Name = "bt_verfiier";
-            this.bt_verfiier.Size = new System.Drawing.Size(298, 28);
-            this.bt_verfiier.TabIndex = 0;
-            this.bt_verfiier.Text = "Vérifier";
-            this.bt_verfiier.UseVisualStyleBackColor = true;
-            this.bt_verfiier.Click += new System.EventHandler(this.bt_verifier_Click);
+            this.bt_verifier.Location = new System.Drawing.Point(6, 6);
+            this.bt_verifier.Name = "bt_verifier";
+            this.bt_verifier.Size = new System.Drawing.Size(298, 28);
+            this.bt_verifier.TabIndex = 0;
+            this.bt_verifier.Text = "Vérifier";
+            this.bt_verifier.UseVisualStyleBackColor = true;
+            this.bt_verifier.Click += new System.EventHandler(this.bt_verifier_Click);
             // 
             // pb_hibernation
             // 
@@ -1205,7 +1205,7 @@ namespace Brameren
             this.gb_parametre.Controls.Add(this.tb_OS);
             this.gb_parametre.Controls.Add(this.lb_vitesse);
             this.gb_parametre.Controls.Add(this.bt_rafraichir);
-            this.gb_parametre.Controls.Add(this.tb_enregistrer);
+            this.gb_parametre.Controls.Add(this.bt_enregistrer);
             this.gb_parametre.Location = new System.Drawing.Point(365, 356);
             this.gb_parametre.Name = "gb_parametre";
             this.gb_parametre.Size = new System.Drawing.Size(310, 330);
@@ -1367,15 +1367,15 @@ namespace Brameren
             this.bt_rafraichir.UseVisualStyleBackColor = true;
             this.bt_rafraichir.Click += new System.EventHandler(this.bt_rafraichir_Click);
             // 
-            // tb_enregistrer
+            // bt_enregistrer
             // 
-            this.tb_enregistrer.Location = new System.Drawing.Point(203, 292);
-            this.tb_enregistrer.Name = "tb_enregistrer";
-            this.tb_enregistrer.Size = new System.Drawing.Size(97, 25);
-            this.tb_enregistrer.TabIndex = 18;
-            this.tb_enregistrer.Text = "Enregistrer";
-            this.tb_enregistrer.UseVisualStyleBackColor = true;
-            this.tb_enregistrer.Click += new System.EventHandler(this.tb_enregistrer_Click);
+            this.bt_enregistrer.Location = new System.Drawing.Point(203, 292);
+            this.bt_enregistrer.Name = "bt_enregistrer";
+            this.bt_enregistrer.Size = new System.Drawing.Size(97, 25);
+            this.bt_enregistrer.TabIndex = 18;
+            this.bt_enregistrer.Text = "Enregistrer";
+            this.bt_enregistrer.UseVisualStyleBackColor = true;
+            this.bt_enregistrer.Click += new System.EventHandler(this.bt_enregistrer_Click);
             // 
             // gb_test
             // 
@@ -1403,7 +1403,7 @@ namespace Brameren
             this.groupBox4.Controls.Add(this.tb_y);
             this.groupBox4.Controls.Add(this.label31);
             this.groupBox4.Controls.Add(this.tb_processus);
-            this.groupBox4.Controls.Add(this.bt_click);
+            this.groupBox4.Controls.Add(this.cb_cliquer);
             this.groupBox4.Controls.Add(this.bt_cliquer);
             this.groupBox4.Location = new System.Drawing.Point(6, 18);
             this.groupBox4.Name = "groupBox4";
@@ -1524,17 +1524,17 @@ namespace Brameren
             this.tb_processus.TabIndex = 11;
             this.tb_processus.Text = "";
             // 
-            // bt_click
+            // cb_cliquer
             // 
-            this.bt_click.AutoSize = true;
-            this.bt_click.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.bt_click.Checked = true;
-            this.bt_click.Location = new System.Drawing.Point(8, 136);
-            this.bt_click.Name = "bt_click";
-            this.bt_click.Size = new System.Drawing.Size(70, 17);
-            this.bt_click.TabIndex = 12;
-            this.bt_click.Text = "Cliquer";
-            this.bt_click.UseVisualStyleBackColor = true;
+            this.cb_cliquer.AutoSize = true;
+            this.cb_cliquer.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.cb_cliquer.Checked = true;
+            this.cb_cliquer.Location = new System.Drawing.Point(8, 136);
+            this.cb_cliquer.Name = "cb_cliquer";
+            this.cb_cliquer.Size = new System.Drawing.Size(70, 17);
+            this.cb_cliquer.TabIndex = 12;
+            this.cb_cliquer.Text = "Cliquer";
+            this.cb_cliquer.UseVisualStyleBackColor = true;
             // 
             // bt_cliquer
             // 
@@ -1876,7 +1876,7 @@ namespace Brameren
             this.fastToolStripMenuItem.Name = "fastToolStripMenuItem";
             this.fastToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.fastToolStripMenuItem.Text = "Rapide";
-            this.fastToolStripMenuItem.Click += new System.EventHandler(this.mauvaisToolStripMenuItem_Click);
+            this.fastToolStripMenuItem.Click += new System.EventHandler(this.fastToolStripMenuItem_Click);
             // 
             // normalToolStripMenuItem
             // 
@@ -1890,7 +1890,7 @@ namespace Brameren
             this.slowToolStripMenuItem.Name = "slowToolStripMenuItem";
             this.slowToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.slowToolStripMenuItem.Text = "Lente";
-            this.slowToolStripMenuItem.Click += new System.EventHandler(this.rapideToolStripMenuItem_Click);
+            this.slowToolStripMenuItem.Click += new System.EventHandler(this.slowToolStripMenuItem_Click);
             // 
             // etatDeLaMachineToolStripMenuItem
             // 
@@ -1947,8 +1947,8 @@ namespace Brameren
             this.bg_worker.WorkerReportsProgress = true;
             this.bg_worker.WorkerSupportsCancellation = true;
             this.bg_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bg_worker_DoWork);
-            this.bg_worker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bgw_load_ProgressChanged);
-            this.bg_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwDesign_RunWorkerCompleted);
+            this.bg_worker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bg_worker_ProgressChanged);
+            this.bg_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bg_worker_RunWorkerCompleted);
             // 
             // printRapport
             // 

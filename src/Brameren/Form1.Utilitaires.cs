@@ -1065,7 +1065,7 @@ namespace Brameren
             dossier_dest.Close();
         }
 
-        private void bgw_load_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        private void bg_worker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             pb_etape.Value = e.ProgressPercentage;
         }

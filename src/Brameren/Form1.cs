@@ -88,7 +88,7 @@ namespace Brameren
         private Button bt_up;
         private Button bt_down;
         private Button bt_tout_supprimer;
-        private Button bt_verfiier;
+        private Button bt_verifier;
         private TabPage tabPage6;
         private CheckedListBox CheckListBoxEtape;
         private Button bt_charger;
@@ -166,7 +166,7 @@ namespace Brameren
         private Label label6;
         private DataGridView dg_logiciel;
         private Button bt_rafraichir;
-        private Button tb_enregistrer;
+        private Button bt_enregistrer;
         private TextBox tb_OS;
         private TextBox tb_SID;
         private TextBox tb_Utilisateur;
@@ -235,7 +235,7 @@ namespace Brameren
         private ToolStripMenuItem propToolStripMenuItem;
         private ToolStripMenuItem relancerLapplicationToolStripMenuItem;
         private Button bt_fermer_mode_avancer;
-        private CheckBox bt_click;
+        private CheckBox cb_cliquer;
         private ToolStripMenuItem profilChromeToolStripMenuItem;
         private ToolStripMenuItem profilThunderbirdToolStripMenuItem;
         private ToolStripMenuItem profilMozillaToolStripMenuItem;
