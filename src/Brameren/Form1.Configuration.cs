@@ -52,10 +52,10 @@ namespace Brameren
                 open_chemin.ShowDialog();
                 tb_chemin.Text = open_chemin.SelectedPath;
             }
-            catch (Exception i)
+            catch (Exception ex)
             {
                 Klaxon();
-                MessageBox.Show(i.Message.ToString(), "Erreur inattendue.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(ex.Message.ToString(), "Erreur inattendue.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
         #endregion
@@ -367,9 +367,9 @@ namespace Brameren
                         InstanceCounter++;
                     }
             }
-            catch (Exception es)
+            catch (Exception ex)
             {
-                this.ConsoleErrors(es, "Copie du rapport");
+                this.ConsoleErrors(ex, "Copie du rapport");
             }
         }
 
@@ -395,9 +395,9 @@ namespace Brameren
                 testConnection.Close();
                 return true;
             }
-            catch (Exception te)
+            catch (Exception ex)
             {
-                ConsoleErrors(te, "Problème de connexion internet");
+                ConsoleErrors(ex, "Problème de connexion internet");
                 return false;
             }
 
@@ -431,11 +431,11 @@ namespace Brameren
 
         private void fondDecranEtFichierUtilisateurToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            Logiciel test = new Logiciel();
-            test.dl_url = Settings.server + "_brameren.jpg";
-            test.dl_url_silent = "";
-            test.fichier = "fd_brameren.jpg";
-            this.TelechargerDuMenu(test);
+            Logiciel fondEcran = new Logiciel();
+            fondEcran.dl_url = Settings.server + "_brameren.jpg";
+            fondEcran.dl_url_silent = "";
+            fondEcran.fichier = "fd_brameren.jpg";
+            this.TelechargerDuMenu(fondEcran);
         }
 
         private void fichierUtilisateurToolStripMenuItem_Click(object sender, System.EventArgs e)

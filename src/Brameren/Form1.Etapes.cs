@@ -28,7 +28,7 @@ namespace Brameren
             //###############################
             //######ADWCLEANER###############
             //###############################
-            Logiciel adwc = new Logiciel();
+            Logiciel leLogiciel = new Logiciel();
             //###############################
             //######MALWAREBYTES#############
             //###############################
@@ -192,19 +192,19 @@ namespace Brameren
                 {
                     #region Adwcleaner
                     case "Net_Adwcleaner":
-                        adwc = (Logiciel)MesLogiciel["ADWCL"];
+                        leLogiciel = (Logiciel)MesLogiciel["ADWCL"];
                         switch (Settings.sous_etape)
                         {
                             case 0:
                                 //Si adwcleaner dejà telecharché#
-                                if (File.Exists(Settings.DossierTemp + "\\" + adwc.fichier))
+                                if (File.Exists(Settings.DossierTemp + "\\" + leLogiciel.fichier))
                                 {
                                     Settings.sous_etape++;
                                     restart(100);
                                 }
                                 else
                                 {
-                                    Console("Téléchargement de " + adwc.nom); Telecharger(adwc.dl_url, Settings.DossierTemp + "\\" + adwc.fichier, "exe"); 
+                                    Console("Téléchargement de " + leLogiciel.nom); Telecharger(leLogiciel.dl_url, Settings.DossierTemp + "\\" + leLogiciel.fichier, "exe"); 
                                     
                                 }
                                 break;
@@ -215,23 +215,23 @@ namespace Brameren
                                 restart(500);
                                 break;
                             case 2:
-                                Console("Lancement de " + adwc.nom);
-                                lancerLogiciel(Settings.DossierTemp + "\\" + adwc.fichier, "", "");
+                                Console("Lancement de " + leLogiciel.nom);
+                                lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "");
                                 restart(10000);
                                 break;
                             case 3:
                                 Console("Accepte les conditions");
-                                Functions.SimulClick("CENTER", 0, 130, adwc.processus, "click");
+                                Functions.SimulClick("CENTER", 0, 130, leLogiciel.processus, "click");
                                 restart(2000);
                                 break;
                             case 4:
                                 Console("Refuse le téléchargement de la dernière version disponible");
-                                Functions.SimulClick("BOT_RIGHT", -50, -30, adwc.processus, "click");
+                                Functions.SimulClick("BOT_RIGHT", -50, -30, leLogiciel.processus, "click");
                                 restart(500);
                                 break;
                             case 5:
                                 Console("Lancement du Scan");
-                                Functions.SimulClick("CENTER", 50, 0, adwc.processus, "click");
+                                Functions.SimulClick("CENTER", 50, 0, leLogiciel.processus, "click");
                                 planifierTache("Brameren", Application.StartupPath + "\\Brameren.exe", "ONLOGON", true);
                                 Settings.force_reboot = "oui";
                                 Settings.sous_etape = 8;
@@ -241,18 +241,18 @@ namespace Brameren
                                 break;
                             case 6:
                                 Console("Scan en cours....");
-                                Functions.SimulClick("BOT_RIGHT", -90, -30, adwc.processus, "click");
+                                Functions.SimulClick("BOT_RIGHT", -90, -30, leLogiciel.processus, "click");
                                 restart(1000);
                                 break;
                             case 7:
-                                Functions.SimulClick("BOT_RIGHT", -90, -30, adwc.processus, "click");
+                                Functions.SimulClick("BOT_RIGHT", -90, -30, leLogiciel.processus, "click");
                                 Settings.sous_etape = 5;
                                 restart(20000);
                                 break;
                             case 8:
 
                                 
-                                Console("Copie du rapport "+adwc.nom);
+                                Console("Copie du rapport "+leLogiciel.nom);
                                 
                                 try
                                 {
@@ -278,31 +278,31 @@ namespace Brameren
                                 break;
                             case 9:
                                 Console("Click sur paramètre");
-                                Functions.SimulClick("TOP_LEFT", 50, 200, adwc.processus, "click");
+                                Functions.SimulClick("TOP_LEFT", 50, 200, leLogiciel.processus, "click");
                                 restart(2000);
                                 break;
                             case 10:
                                 Console("Click sur Bas");
-                                Functions.SimulClick("BOT_RIGHT", -10, -30, adwc.processus, "click");
+                                Functions.SimulClick("BOT_RIGHT", -10, -30, leLogiciel.processus, "click");
                                 restart(500);
                                 break;
                             case 11:
                                 Console("Click sur Bas");
-                                Functions.SimulClick("BOT_RIGHT", -10, -30, adwc.processus, "click");
+                                Functions.SimulClick("BOT_RIGHT", -10, -30, leLogiciel.processus, "click");
                                 restart(500);
                                 break;
                             case 12:
                                 Console("Click sur Bas");
-                                Functions.SimulClick("BOT_RIGHT", -10, -30, adwc.processus, "click");
+                                Functions.SimulClick("BOT_RIGHT", -10, -30, leLogiciel.processus, "click");
                                 restart(500);
                                 break;
                             case 13:
                                 Console("Click sur Supprimer");
-                                Functions.SimulClick("BOT_LEFT", 200, -40, adwc.processus, "click");
+                                Functions.SimulClick("BOT_LEFT", 200, -40, leLogiciel.processus, "click");
                                 restart(500);
                                 break;
                             default:
-                                Console(adwc.nom + " terminé");
+                                Console(leLogiciel.nom + " terminé");
                                 Settings.NextEtape();
                                 restart(100);
                                 break;
@@ -312,13 +312,13 @@ namespace Brameren
 
                     #region MALWAREBYTES
                     case "Net_Malwarebytes":
-                        adwc = (Logiciel)MesLogiciel["MALWE"];
+                        leLogiciel = (Logiciel)MesLogiciel["MALWE"];
                         switch (Settings.sous_etape)
                         {
                             case 0:
-                                if (File.Exists(adwc.dos_install+"\\" + adwc.processus + ".exe"))
+                                if (File.Exists(leLogiciel.dos_install+"\\" + leLogiciel.processus + ".exe"))
                                 {
-                                    Console(adwc.nom + " est déjà installé sur ce poste");
+                                    Console(leLogiciel.nom + " est déjà installé sur ce poste");
                                     Settings.sous_etape = 5;
                                 }
                                     restart(500);
@@ -326,14 +326,14 @@ namespace Brameren
 
                             case 1:
                                 //Si l'install en silencieux existe on telecharche le fichier du même nom
-                                if (File.Exists(Settings.DossierTemp + "\\" + adwc.fichier) )
+                                if (File.Exists(Settings.DossierTemp + "\\" + leLogiciel.fichier) )
                                 {
                                     Settings.sous_etape++;
                                     restart(100);
                                 }
                                 else
                                 {
-                                    Console("Téléchargement de " + adwc.nom); Telecharger(adwc.dl_url_silent, Settings.DossierTemp + "\\" + adwc.fichier, "exe"); 
+                                    Console("Téléchargement de " + leLogiciel.nom); Telecharger(leLogiciel.dl_url_silent, Settings.DossierTemp + "\\" + leLogiciel.fichier, "exe"); 
                                     
                                 }
 
@@ -345,13 +345,13 @@ namespace Brameren
                                 restart(1000);
                                 break;
                             case 3:
-                                Console("Installation " + adwc.nom + " en cours...");
-                                lancerLogiciel(Settings.DossierTemp + "\\" + adwc.fichier, "", "");
+                                Console("Installation " + leLogiciel.nom + " en cours...");
+                                lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "");
                                 restart(20000);
                                 break;
 
                             case 4:
-                                if (File.Exists(Settings.BureauPublic + "\\" + adwc.link))
+                                if (File.Exists(Settings.BureauPublic + "\\" + leLogiciel.link))
                                 {
                                     Console("Installation terminée dans 30sec...");
                                     restart(30000);
@@ -369,15 +369,15 @@ namespace Brameren
                                 restart(2000);
                                 break;
                             case 6:
-                                Console("Lancement de " + adwc.nom ?? "");
-                                lancerLogiciel(adwc.dos_install + "\\mbam.exe", "/logtofile " + Settings.DossierTemp + "\\mbam-log.txt", "");
+                                Console("Lancement de " + leLogiciel.nom ?? "");
+                                lancerLogiciel(leLogiciel.dos_install + "\\mbam.exe", "/logtofile " + Settings.DossierTemp + "\\mbam-log.txt", "");
                                 
                                 restart(20000);
 
                                 break;
                             case 7:
                                 Console("Fermeture annonce pub");
-                                Functions.SimulClick("CENTER", 300, -220, adwc.processus, "click");
+                                Functions.SimulClick("CENTER", 300, -220, leLogiciel.processus, "click");
                                 restart(500);
                                 break;
                             case 8:
@@ -398,13 +398,13 @@ namespace Brameren
                                 break;
                             case 9:
 
-                                Console("Click sur Reduire " + adwc.nom ?? "");
-                                Functions.SimulClick("TOP_RIGHT", -95, -15, adwc.processus, "click");
+                                Console("Click sur Reduire " + leLogiciel.nom ?? "");
+                                Functions.SimulClick("TOP_RIGHT", -95, -15, leLogiciel.processus, "click");
                                 restart(2000);
                                 
                                 break;
                             case 10:
-                                Console(adwc.nom + " terminer");
+                                Console(leLogiciel.nom + " terminer");
                                 Settings.NextEtape();
                                 restart(100);
                                 break;
@@ -417,25 +417,25 @@ namespace Brameren
                         //CHECK DE LA VERSION DE L OS ET CHARGEMENT DU LOGICIEL VOULUE
                         if (Functions.IsOS64Bit())
                         {
-                            adwc = (Logiciel)MesLogiciel["RK_64"];
+                            leLogiciel = (Logiciel)MesLogiciel["RK_64"];
                         }
                         else
                         {
-                            adwc = (Logiciel)MesLogiciel["RK_32"];
+                            leLogiciel = (Logiciel)MesLogiciel["RK_32"];
                         }
                         switch (Settings.sous_etape)
                         {
 
                             case 0:
                                 //Si roguekiller dejà telechargé#
-                                if (File.Exists(Settings.DossierTemp + "\\" + adwc.fichier))
+                                if (File.Exists(Settings.DossierTemp + "\\" + leLogiciel.fichier))
                                 {
                                     Settings.sous_etape++;
                                     restart(100);
                                 }
                                 else
                                 {
-                                    Console("Téléchargement de " + adwc.nom); Telecharger(adwc.dl_url, Settings.DossierTemp + "\\" + adwc.fichier, "exe");
+                                    Console("Téléchargement de " + leLogiciel.nom); Telecharger(leLogiciel.dl_url, Settings.DossierTemp + "\\" + leLogiciel.fichier, "exe");
                                     
                                 }
                                 break;
@@ -446,23 +446,23 @@ namespace Brameren
                                 restart(500);
                                 break;
                             case 2:
-                                Console("Lancement de " + adwc.nom);
-                                lancerLogiciel(Settings.DossierTemp + "\\" + adwc.fichier, "", "");
+                                Console("Lancement de " + leLogiciel.nom);
+                                lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "");
                                 restart(3000);
                                 break;
                             case 3:
                                 Console("Cliquer sur Accepter");
-                                Functions.SimulClick("TOP_LEFT", 100, 55, adwc.processus, "click");
+                                Functions.SimulClick("TOP_LEFT", 100, 55, leLogiciel.processus, "click");
                                 restart(2000);
                                 break;
                             case 4:
                                 Console("Cliquer sur continuer");
-                                Functions.SimulClick("CENTER", 150, 180, adwc.processus, "click");
+                                Functions.SimulClick("CENTER", 150, 180, leLogiciel.processus, "click");
                                 restart(2000);
                                 break;
                             case 5:
                                 Console("Cliquer sur Accepter");
-                                Functions.SimulClick("CENTER", 100, 55, adwc.processus, "click");
+                                Functions.SimulClick("CENTER", 100, 55, leLogiciel.processus, "click");
                                 restart(2000);
                                 break;
                             case 6:
@@ -477,12 +477,12 @@ namespace Brameren
                                 break;
                             case 7:
                                 Console("Cliquer sur Scanner");
-                                Functions.SimulClick("BOT_LEFT", 340, -25, adwc.processus, "click");
+                                Functions.SimulClick("BOT_LEFT", 340, -25, leLogiciel.processus, "click");
                                 restart(2000);
                                 break;
                             case 8:
                                 Console("Cliquer sur Standard");
-                                Functions.SimulClick("BOT_LEFT", 220, -45, adwc.processus, "click");
+                                Functions.SimulClick("BOT_LEFT", 220, -45, leLogiciel.processus, "click");
                                 restart(2000);
                                 break;
                             case 9:
@@ -491,12 +491,12 @@ namespace Brameren
                                 break;
                             case 10:
                                 Console("Click sur résultat");
-                                Functions.SimulClick("BOT_RIGHT", -70, -110, adwc.processus, "click");
+                                Functions.SimulClick("BOT_RIGHT", -70, -110, leLogiciel.processus, "click");
                                 restart(1000);
                                 break;
                             case 11:
                                 Console("Click sur supression");
-                                Functions.SimulClick("BOT_RIGHT", -60, -25, adwc.processus, "click");
+                                Functions.SimulClick("BOT_RIGHT", -60, -25, leLogiciel.processus, "click");
                                 //Il y'a un bug il passe parfois directement a la fin du scan quand le scan trouve trop de malware
                                 //Donc on retourne la sous_etape a 8: Cliquer sur Standard#
                                 Settings.sous_etape = 8;
@@ -505,7 +505,7 @@ namespace Brameren
 
 
                             default:
-                                Console(adwc.nom + " terminer");
+                                Console(leLogiciel.nom + " terminer");
                                 Settings.NextEtape();
                                 restart(100);
                                 break;
@@ -516,13 +516,13 @@ namespace Brameren
 
                     #region NET SUper Anti Spy
                     case "Net_SuperAntiSpy":
-                        adwc = (Logiciel)MesLogiciel["MALWE"];
+                        leLogiciel = (Logiciel)MesLogiciel["MALWE"];
                         switch (Settings.sous_etape)
                         {
                             case 0:
-                                if (File.Exists(adwc.dos_install + "\\" + adwc.processus + ".exe"))
+                                if (File.Exists(leLogiciel.dos_install + "\\" + leLogiciel.processus + ".exe"))
                                 {
-                                    Console(adwc.nom + " est déjà installé sur ce poste");
+                                    Console(leLogiciel.nom + " est déjà installé sur ce poste");
                                     Settings.sous_etape = 5;
                                 }
                                 restart(500);
@@ -530,14 +530,14 @@ namespace Brameren
 
                             case 1:
                                 //Si l'install en silencieux existe on telecharche le fichier du même nom
-                                if (File.Exists(Settings.DossierTemp + "\\" + adwc.fichier))
+                                if (File.Exists(Settings.DossierTemp + "\\" + leLogiciel.fichier))
                                 {
                                     Settings.sous_etape++;
                                     restart(100);
                                 }
                                 else
                                 {
-                                    Console("Téléchargement de " + adwc.nom); Telecharger(adwc.dl_url_silent, Settings.DossierTemp + "\\" + adwc.fichier, "exe");
+                                    Console("Téléchargement de " + leLogiciel.nom); Telecharger(leLogiciel.dl_url_silent, Settings.DossierTemp + "\\" + leLogiciel.fichier, "exe");
                                     
                                 }
 
@@ -549,13 +549,13 @@ namespace Brameren
                                 restart(1000);
                                 break;
                             case 3:
-                                Console("Installation " + adwc.nom + " en cours...");
-                                lancerLogiciel(Settings.DossierTemp + "\\" + adwc.fichier, "", "");
+                                Console("Installation " + leLogiciel.nom + " en cours...");
+                                lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "");
                                 restart(20000);
                                 break;
 
                             case 4:
-                                if (File.Exists(Settings.BureauPublic + "\\" + adwc.link))
+                                if (File.Exists(Settings.BureauPublic + "\\" + leLogiciel.link))
                                 {
                                     Console("Installation terminée dans 30sec...");
                                     restart(30000);
@@ -573,31 +573,31 @@ namespace Brameren
                                 restart(2000);
                                 break;
                             case 6:
-                                Console("Lancement de " + adwc.nom ?? "");
-                                lancerLogiciel(adwc.dos_install + "\\mbam.exe", "/logtofile " + Settings.DossierTemp + "\\mbam-log.txt", "");
+                                Console("Lancement de " + leLogiciel.nom ?? "");
+                                lancerLogiciel(leLogiciel.dos_install + "\\mbam.exe", "/logtofile " + Settings.DossierTemp + "\\mbam-log.txt", "");
                                 
                                 restart(20000);
 
                                 break;
                             case 7:
                                 Console("Fermeture annonce pub");
-                                Functions.SimulClick("CENTER", 300, -220, adwc.processus, "click");
+                                Functions.SimulClick("CENTER", 300, -220, leLogiciel.processus, "click");
                                 restart(500);
                                 break;
                             case 8:
                                 Console("Click sur Analyser");
-                                Functions.SimulClick("CENTER", -50, 1550, adwc.processus, "click");
+                                Functions.SimulClick("CENTER", -50, 1550, leLogiciel.processus, "click");
                                 restart(10000);
                                 break;
                             case 9:
 
-                                Console("Click sur Reduire " + adwc.nom ?? "");
-                                Functions.SimulClick("TOP_RIGHT", -95, -15, adwc.processus, "click");
+                                Console("Click sur Reduire " + leLogiciel.nom ?? "");
+                                Functions.SimulClick("TOP_RIGHT", -95, -15, leLogiciel.processus, "click");
                                 restart(2000);
 
                                 break;
                             case 10:
-                                Console(adwc.nom + " terminer");
+                                Console(leLogiciel.nom + " terminer");
                                 Settings.NextEtape();
                                 restart(100);
                                 break;
@@ -610,19 +610,19 @@ namespace Brameren
                     //#####INSTALLER SIMPLE UTILITAIRE####
                     //###################################
                     case "Inst_All":
-                        adwc = (Logiciel)MesLogiciel["ALL__"];
+                        leLogiciel = (Logiciel)MesLogiciel["ALL__"];
                         switch (Settings.sous_etape)
                         {
                             case 0:
                                 //Si le fihier existe déjà#
-                                if (File.Exists(Settings.DossierTemp + "\\" + adwc.fichier))
+                                if (File.Exists(Settings.DossierTemp + "\\" + leLogiciel.fichier))
                                 {
                                     Settings.sous_etape++;
                                     restart(100);
                                 }
                                 else
                                 { //Lancement du Telechargement du fichier#
-                                    Console("Téléchargement de " + adwc.nom); Telecharger(adwc.dl_url, Settings.DossierTemp + "\\" + adwc.fichier, "exe"); 
+                                    Console("Téléchargement de " + leLogiciel.nom); Telecharger(leLogiciel.dl_url, Settings.DossierTemp + "\\" + leLogiciel.fichier, "exe"); 
                                 }
                                 break;
                             case 1:
@@ -632,53 +632,53 @@ namespace Brameren
                                 restart(500);
                                 break;
                             case 2:
-                                Console("Lancement de l'installation de " + adwc.nom);
-                                lancerLogiciel(Settings.DossierTemp + "\\" + adwc.fichier, "", "");
+                                Console("Lancement de l'installation de " + leLogiciel.nom);
+                                lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "");
                                 restart(2000);
                                 break;
                             case 3:
-                            adwc = (Logiciel)MesLogiciel["AVAST"];
-                            if (File.Exists(adwc.dos_install + "\\AvastUI.exe"))
+                            leLogiciel = (Logiciel)MesLogiciel["AVAST"];
+                            if (File.Exists(leLogiciel.dos_install + "\\AvastUI.exe"))
                             {
-                                adwc = (Logiciel)MesLogiciel["CDBUR"];
-                                if (File.Exists(adwc.dos_install + "\\cdbxpp.exe"))
+                                leLogiciel = (Logiciel)MesLogiciel["CDBUR"];
+                                if (File.Exists(leLogiciel.dos_install + "\\cdbxpp.exe"))
                                 {
-                                    adwc = (Logiciel)MesLogiciel["READR"];
-                                    if (File.Exists(adwc.dos_install + "\\AcroRd32.exe"))
+                                    leLogiciel = (Logiciel)MesLogiciel["READR"];
+                                    if (File.Exists(leLogiciel.dos_install + "\\AcroRd32.exe"))
                                     {
-                                        adwc = (Logiciel)MesLogiciel["OPOFF"];
-                                        if (File.Exists(adwc.dos_install + "\\soffice.exe"))
+                                        leLogiciel = (Logiciel)MesLogiciel["OPOFF"];
+                                        if (File.Exists(leLogiciel.dos_install + "\\soffice.exe"))
                                         {
 
-                                            adwc = (Logiciel)MesLogiciel["SKYPE"];
-                                            if (File.Exists(adwc.dos_install + "\\Skype.exe"))
+                                            leLogiciel = (Logiciel)MesLogiciel["SKYPE"];
+                                            if (File.Exists(leLogiciel.dos_install + "\\Skype.exe"))
                                             {
                                                 
                                             }
                                             else
                                             {
-                                                Settings.fin = adwc.link;
+                                                Settings.fin = leLogiciel.link;
                                             }
 
                                         }
                                         else
                                         {
-                                            Settings.fin = adwc.link;
+                                            Settings.fin = leLogiciel.link;
                                         }
                                     }
                                     else
                                     {
-                                        Settings.fin = adwc.link;
+                                        Settings.fin = leLogiciel.link;
                                     }
                                 }
                                 else
                                 {
-                                    Settings.fin = adwc.link;
+                                    Settings.fin = leLogiciel.link;
                                 }
                             }
                             else
                             {
-                                Settings.fin = adwc.link;
+                                Settings.fin = leLogiciel.link;
                             }
 
                              restart(2000);
@@ -693,7 +693,7 @@ namespace Brameren
                             }
                             else
                             {
-                                adwc = (Logiciel)MesLogiciel["ALL__"];
+                                leLogiciel = (Logiciel)MesLogiciel["ALL__"];
                                 restart(3000);
                             }
                             break;
@@ -708,7 +708,7 @@ namespace Brameren
                                 }
                                 else
                                 {
-                                    Console("Installation de " + adwc.nom + " terminée");
+                                    Console("Installation de " + leLogiciel.nom + " terminée");
                                     Settings.NextEtape();
                                     restart(100);
                                 }
@@ -727,18 +727,18 @@ namespace Brameren
                     //####INSTALLER CLASSIC START########
                     //###################################
                     case "Inst_Class_Start":
-                        adwc = (Logiciel)MesLogiciel["CLSTA"];
+                        leLogiciel = (Logiciel)MesLogiciel["CLSTA"];
                         switch (Settings.sous_etape)
                         {
                             case 0:
-                                if (File.Exists(Settings.DossierTemp + "\\" + adwc.fichier))
+                                if (File.Exists(Settings.DossierTemp + "\\" + leLogiciel.fichier))
                                 {
                                     Settings.sous_etape++;
                                     restart(100);
                                 }
                                 else
                                 {
-                                    Console("Téléchargement de " + adwc.nom); Telecharger(adwc.dl_url_silent, Settings.DossierTemp + "\\" + adwc.fichier, "exe");
+                                    Console("Téléchargement de " + leLogiciel.nom); Telecharger(leLogiciel.dl_url_silent, Settings.DossierTemp + "\\" + leLogiciel.fichier, "exe");
                                     
                                 }
                                 
@@ -751,13 +751,13 @@ namespace Brameren
                                 restart(500);
                                 break;
                             case 2:
-                                Console("Lancement de l'installation de " + adwc.nom);
-                                lancerLogiciel(Settings.DossierTemp + "\\" + adwc.fichier, "", "");
+                                Console("Lancement de l'installation de " + leLogiciel.nom);
+                                lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "");
                                 restart(5000);
                                 break;
                                 //###################################
                             case 3:
-                                if (!File.Exists(adwc.dos_install + "\\ClassicStartMenu.exe"))
+                                if (!File.Exists(leLogiciel.dos_install + "\\ClassicStartMenu.exe"))
                                 {
                                     Console("Installation en cours...");
                                     Settings.sous_etape--;
@@ -779,7 +779,7 @@ namespace Brameren
                                 }
                                 else
                                 {
-                                    Console("Installation de " + adwc.nom + " terminée");
+                                    Console("Installation de " + leLogiciel.nom + " terminée");
                                     Settings.NextEtape();
                                     restart(100);
                                 }
@@ -795,27 +795,27 @@ namespace Brameren
                     //#######TEAM VIEWER#################
                     //###################################
                     case "Inst_TeamViewer":
-                        adwc = (Logiciel)MesLogiciel["TEA13"];
+                        leLogiciel = (Logiciel)MesLogiciel["TEA13"];
                         switch (Settings.sous_etape)
                         {
                             case 0:
-                                if (File.Exists(adwc.dos_install + "\\TeamViewer.exe"))
+                                if (File.Exists(leLogiciel.dos_install + "\\TeamViewer.exe"))
                                 {
-                                    Console(adwc.nom + " est déjà installé sur ce poste");
+                                    Console(leLogiciel.nom + " est déjà installé sur ce poste");
                                     Settings.sous_etape = 10;
                                 }
                                 restart(500);
                                 break;
                             case 1:
                                 // Si le fihier existe déjà#
-                                if (File.Exists(Settings.DossierTemp + "\\" + adwc.fichier))
+                                if (File.Exists(Settings.DossierTemp + "\\" + leLogiciel.fichier))
                                 {
                                     Settings.sous_etape++;
                                     restart(100);
                                 }
                                 else
                                 {
-                                    Console("Téléchargement de " + adwc.nom); Telecharger(adwc.dl_url, Settings.DossierTemp + "\\" + adwc.fichier, "exe"); 
+                                    Console("Téléchargement de " + leLogiciel.nom); Telecharger(leLogiciel.dl_url, Settings.DossierTemp + "\\" + leLogiciel.fichier, "exe"); 
                                 }
                                 break;
                             case 2:
@@ -825,8 +825,8 @@ namespace Brameren
                                 restart(500);
                                 break;
                             case 3:
-                                Console("Lancement de " + adwc.nom);
-                                lancerLogiciel(Settings.DossierTemp + "\\" + adwc.fichier, "", "");
+                                Console("Lancement de " + leLogiciel.nom);
+                                lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "");
                                 restart(45000);
                                 break;
                             case 4:
@@ -840,7 +840,7 @@ namespace Brameren
                                 restart(20000);
                                 break;
                             case 6:
-                                if (!File.Exists(Settings.BureauPublic + "\\" + adwc.link))
+                                if (!File.Exists(Settings.BureauPublic + "\\" + leLogiciel.link))
                                 {
                                     Console("Installation en cours...");
                                     //On retourne a verifier si le processus est terminé
@@ -855,29 +855,29 @@ namespace Brameren
                                 break;
                             case 7:
                                 // Click sur terminer et Quitter pour ne pas éxecuter le Client#
-                                Functions.SimulClick("BOT_RIGHT", -35, -35, adwc.processus, "click");
+                                Functions.SimulClick("BOT_RIGHT", -35, -35, leLogiciel.processus, "click");
                                 restart(5000);
                                 break;
                             case 8:
                                 // Fermeter le client s'il se lance
-                                if (Functions.IsProcessRunning(adwc.processus))
+                                if (Functions.IsProcessRunning(leLogiciel.processus))
                                 {
-                                    Functions.SimulClick("TOP_RIGHT", -20, -20, adwc.processus, "click");
+                                    Functions.SimulClick("TOP_RIGHT", -20, -20, leLogiciel.processus, "click");
                                 }
                                 restart(15000);
                                 break;
 
                             case 9:
-                                Functions.SimulClick("CENTER", -200, -270, adwc.processus, "click");
+                                Functions.SimulClick("CENTER", -200, -270, leLogiciel.processus, "click");
                                 restart(1000);
                                 break;
                             case 10:
                                 //On renomme le raccourcis sur le bureau avec le nom de l'agence, le même que sur le serveur#
-                                if (File.Exists(Settings.BureauPublic + "\\" + adwc.link))
+                                if (File.Exists(Settings.BureauPublic + "\\" + leLogiciel.link))
                                 {
                                     try
                                     {
-                                        File.Move(Settings.BureauPublic + "\\" + adwc.link, Settings.BureauPublic + "\\Assistance Brameren.lnk");
+                                        File.Move(Settings.BureauPublic + "\\" + leLogiciel.link, Settings.BureauPublic + "\\Assistance Brameren.lnk");
                                     }
                                     catch (Exception ex)
                                     {
@@ -886,7 +886,7 @@ namespace Brameren
                                         break;
                                     }
                                 }
-                                Console("Installation de " + adwc.nom + " terminée");
+                                Console("Installation de " + leLogiciel.nom + " terminée");
                                 restart(2000);
                                 break;
                             default:
@@ -956,11 +956,11 @@ namespace Brameren
                     //#####CCLEANER#####################
                     //###################################
                     case "Net_CCleaner":
-                        adwc = (Logiciel)MesLogiciel["CLEAN"];
+                        leLogiciel = (Logiciel)MesLogiciel["CLEAN"];
                         switch (Settings.sous_etape)
                         {
                             case 0:
-                                if (File.Exists(Settings.DossierTemp + "\\" + adwc.fichier))
+                                if (File.Exists(Settings.DossierTemp + "\\" + leLogiciel.fichier))
                                 {
                                     //on passe la sous_etape 1 pour ne pas induire en erreur l'utilisateur
                                     Settings.sous_etape++;
@@ -969,7 +969,7 @@ namespace Brameren
                                 }
                                 else
                                 { //Lancement du Telechargement du fichier#
-                                    Console("Téléchargement de " + adwc.nom); Telecharger(adwc.dl_url, Settings.DossierTemp + "\\" + adwc.fichier, adwc.extension);  
+                                    Console("Téléchargement de " + leLogiciel.nom); Telecharger(leLogiciel.dl_url, Settings.DossierTemp + "\\" + leLogiciel.fichier, leLogiciel.extension);  
                                 }
                                 break;
                             //####################################
@@ -980,14 +980,14 @@ namespace Brameren
                                 restart(500);
                                 break;
                             case 2:
-                                Console("Décompresion des fichiers " + adwc.nom);
-                                dezipper(Settings.DossierTemp + "\\" + adwc.fichier, Settings.DossierTemp, adwc.extension);
+                                Console("Décompresion des fichiers " + leLogiciel.nom);
+                                dezipper(Settings.DossierTemp + "\\" + leLogiciel.fichier, Settings.DossierTemp, leLogiciel.extension);
                                 restart(3000);
                                 break;
                             //####################################
                             case 3:
-                                Console("Lancement de " + adwc.nom);
-                                lancerLogiciel(Settings.DossierTemp + "\\" + adwc.fichier, "", "");
+                                Console("Lancement de " + leLogiciel.nom);
+                                lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "");
                                 
                                 try
                                 {
@@ -1006,19 +1006,19 @@ namespace Brameren
                             case 4:
                                 Console("Ne pas mettre a jour");
                                 //Clique sur "Ne pas mettre a jour"
-                                Functions.SimulClick("CENTER", 150, 60, adwc.processus, "click");
+                                Functions.SimulClick("CENTER", 150, 60, leLogiciel.processus, "click");
                                 restart(2000);
                                 break;
                             case 5:
                                 Console("Registre");
                                 //Je click sur registre
-                                Functions.SimulClick("TOP_LEFT", 50, 180, adwc.processus, "click");
+                                Functions.SimulClick("TOP_LEFT", 50, 180, leLogiciel.processus, "click");
                                 restart(3000);//une fois cliqué, il recherche les erreurs pendant une bonne minute
                                 break;
                             case 6:
                                 Console("Recherche des erreurs... 2 minutes restantes");
                                 //Je click sur Rechercher les erreurs
-                                Functions.SimulClick("BOT_LEFT", 380, -70, adwc.processus, "click");
+                                Functions.SimulClick("BOT_LEFT", 380, -70, leLogiciel.processus, "click");
                                 restart(60000);//On attend que cette recherche se termine pour etre sur que le bouton corriger est actif
                                 break;
                             case 7:
@@ -1028,28 +1028,28 @@ namespace Brameren
                             case 8:
                                 Console("Corriger");
                                 //On click sur "Corriger"
-                                Functions.SimulClick("BOT_RIGHT", -80, -70, adwc.processus, "click");
+                                Functions.SimulClick("BOT_RIGHT", -80, -70, leLogiciel.processus, "click");
                                 restart(5000);//on attend un peu pour laisser le programme travailler
                                 break;
                             case 9:
                                 Console("Effacer les erreurs");
                                 //Je donne le focus a la popup
-                                Functions.SimulClick("CENTER", -20, 85, adwc.processus,"click");
+                                Functions.SimulClick("CENTER", -20, 85, leLogiciel.processus,"click");
                                 //je click dessus pour le mettre actif
-                                Functions.SimulClick("CENTER", 10, 85, adwc.processus, "click");
+                                Functions.SimulClick("CENTER", 10, 85, leLogiciel.processus, "click");
                                 //j'attend que le programme nettoie #
                                 restart(5000);//On calme les ardeurs de l'utilisateur et on attend un peu
                                 break;
                             case 10:
                                 Console("Fermer");
-                                Functions.SimulClick("CENTER", 175, 85, adwc.processus, "click");
+                                Functions.SimulClick("CENTER", 175, 85, leLogiciel.processus, "click");
                                 restart(2000);
                                 break;
                             //Le 2e passage#
                             case 11:
                                 Console("Recherche des erreurs... 2 minutes restantes");
                                 //Je click sur Rechercher les erreurs
-                                Functions.SimulClick("BOT_LEFT", 380, -70, adwc.processus, "click");
+                                Functions.SimulClick("BOT_LEFT", 380, -70, leLogiciel.processus, "click");
                                 restart(60000);//On attend que cette recherche se termine pour etre sur que le bouton corriger est actif
                                 break;
                             case 12:
@@ -1059,45 +1059,45 @@ namespace Brameren
                             case 13:
                                 Console("Corriger");
                                 //On click sur "Corriger"
-                                Functions.SimulClick("BOT_RIGHT", -80, -70, adwc.processus, "click");
+                                Functions.SimulClick("BOT_RIGHT", -80, -70, leLogiciel.processus, "click");
                                 restart(5000);//on attend un peu pour laisser le programme travailler
                                 break;
                             case 14:
                                 Console("Effacer les erreurs");
                                 //Je donne le focus a la popup
-                                Functions.SimulClick("CENTER", -20, 85, adwc.processus, "click");
+                                Functions.SimulClick("CENTER", -20, 85, leLogiciel.processus, "click");
                                 //je click dessus pour le mettre actif
-                                Functions.SimulClick("CENTER", 10, 85, adwc.processus, "click");
+                                Functions.SimulClick("CENTER", 10, 85, leLogiciel.processus, "click");
                                 //j'attend que le programme nettoie #
                                 restart(5000);//On calme les ardeurs de l'utilisateur et on attend un peu
                                 break;
                             case 15:
                                 Console("Fermer");
-                                Functions.SimulClick("CENTER", 175, 85, adwc.processus, "click");
+                                Functions.SimulClick("CENTER", 175, 85, leLogiciel.processus, "click");
                                 restart(2000);
                                 break;
                             //Le nettoyage de registre terminé#
                             case 16:
                                 Console("Nettoyage");
                                 //je click sur nettoyage
-                                Functions.SimulClick("TOP_LEFT", 50, 110, adwc.processus, "click");
+                                Functions.SimulClick("TOP_LEFT", 50, 110, leLogiciel.processus, "click");
                                 restart(3000);//on attends un tout petit peu que la page charge
                                 break;
                             case 17:
                                 Console("Nettoyage des fichiers");
                                 //je click sur Nettoyage :)
-                                Functions.SimulClick("BOT_RIGHT", -80, -70, adwc.processus, "click");
+                                Functions.SimulClick("BOT_RIGHT", -80, -70, leLogiciel.processus, "click");
                                 restart(10000);
                                 break;
                             case 18:
                                 Console("Nettoyage en cour...");
                                 //Si ccleaner est toujours lancé on click au cas ou compacter la base de registre s'affiche
-                                if (Functions.IsProcessRunning(adwc.processus))
+                                if (Functions.IsProcessRunning(leLogiciel.processus))
                                 {
                                     //je click sur le bouton Fermer
-                                    Functions.SimulClick("CENTER", 160, 40, adwc.processus, "click");
+                                    Functions.SimulClick("CENTER", 160, 40, leLogiciel.processus, "click");
                                     //Click sur le bouton NON, priorité aux boutons, sinon risque d'erreurs sur le bouton actif#
-                                    Functions.SimulClick("CENTER", -60, 60, adwc.processus, "click");
+                                    Functions.SimulClick("CENTER", -60, 60, leLogiciel.processus, "click");
                                     //je retourne a la precedent sous etape pour te retester si le programme tourne toujours
                                     Settings.sous_etape--;
                                 }
@@ -1106,8 +1106,8 @@ namespace Brameren
 
                             default:
                                 fin_etape = DateTime.Now - origine;
-                                ConsoleDureeTache(debut_etape, fin_etape, adwc.processus);
-                                Console(adwc.nom + " terminer");
+                                ConsoleDureeTache(debut_etape, fin_etape, leLogiciel.processus);
+                                Console(leLogiciel.nom + " terminer");
                                 Settings.NextEtape();
                                 restart(100);
                                 break;
@@ -1120,11 +1120,11 @@ namespace Brameren
                     //#####WinCleanup Orphan############
                     //###################################
                     case "Net_WinCleanup":
-                        adwc = (Logiciel)MesLogiciel["WCLEA"];
+                        leLogiciel = (Logiciel)MesLogiciel["WCLEA"];
                         switch (Settings.sous_etape)
                         {
                             case 0:
-                                if (File.Exists(Settings.DossierTemp + "\\" + adwc.fichier))
+                                if (File.Exists(Settings.DossierTemp + "\\" + leLogiciel.fichier))
                                 {
                                     //on passe la sous_etape 1 pour ne pas induire en erreur l'utilisateur
                                     Settings.sous_etape++;
@@ -1133,7 +1133,7 @@ namespace Brameren
                                 }
                                 else
                                 { //Lancement du Telechargement du fichier#
-                                    Console("Téléchargement de " + adwc.nom); Telecharger(adwc.dl_url, Settings.DossierTemp + "\\" + adwc.fichier, adwc.extension); 
+                                    Console("Téléchargement de " + leLogiciel.nom); Telecharger(leLogiciel.dl_url, Settings.DossierTemp + "\\" + leLogiciel.fichier, leLogiciel.extension); 
                                 }
                                 break;
                             //####################################
@@ -1144,18 +1144,18 @@ namespace Brameren
                                 restart(500);
                                 break;
                             case 2:
-                                Console("Décompresion des fichiers " + adwc.nom);
-                                dezipper(Settings.DossierTemp + "\\" + adwc.fichier, Settings.DossierTemp, adwc.extension);
+                                Console("Décompresion des fichiers " + leLogiciel.nom);
+                                dezipper(Settings.DossierTemp + "\\" + leLogiciel.fichier, Settings.DossierTemp, leLogiciel.extension);
                                 restart(3000);
                                 break;
                             //####################################
                             case 3:
-                                Console("Lancement de " + adwc.nom);
-                                lancerLogiciel(Settings.DossierTemp + "\\" + adwc.fichier, "-s", "");
+                                Console("Lancement de " + leLogiciel.nom);
+                                lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "-s", "");
                                 restart(1000);
                                 break;
                             case 4:
-                                if (Functions.IsProcessRunning(adwc.processus))
+                                if (Functions.IsProcessRunning(leLogiciel.processus))
                                 {
                                     Console("Suppression des fichier orphelin en cour...");
                                     Settings.sous_etape--;
@@ -1168,7 +1168,7 @@ namespace Brameren
                                 break;
 
                             default:
-                                Console(adwc.nom + " terminer");
+                                Console(leLogiciel.nom + " terminer");
                                 Settings.NextEtape();
                                 restart(100);
                                 break;
@@ -1245,13 +1245,13 @@ namespace Brameren
                     //#####PARTITION WIZARD##############
                     //###################################
                     case "Inst_PartitionWizard":
-                        adwc = (Logiciel)MesLogiciel["PARTW"];
+                        leLogiciel = (Logiciel)MesLogiciel["PARTW"];
                         switch (Settings.sous_etape)
                         {
                             case 0:
-                                if (File.Exists(adwc.dos_install))
+                                if (File.Exists(leLogiciel.dos_install))
                                 {
-                                    Console(adwc.nom + " est déjà installé sur ce poste");
+                                    Console(leLogiciel.nom + " est déjà installé sur ce poste");
                                     Settings.sous_etape = 13;
                                 }
                                 restart(500);
@@ -1259,14 +1259,14 @@ namespace Brameren
 
                             case 1:
                                 //Si le fihier existe déjà#
-                                if (File.Exists(Settings.DossierTemp + "\\" + adwc.fichier))
+                                if (File.Exists(Settings.DossierTemp + "\\" + leLogiciel.fichier))
                                 {
                                     Settings.sous_etape++;
                                     restart(100);
                                 }
                                 else
                                 {
-                                    Console("Téléchargement de " + adwc.nom); Telecharger(adwc.dl_url, Settings.DossierTemp + "\\" + adwc.fichier, "exe");
+                                    Console("Téléchargement de " + leLogiciel.nom); Telecharger(leLogiciel.dl_url, Settings.DossierTemp + "\\" + leLogiciel.fichier, "exe");
                                 }
                                 break;
                             case 2:
@@ -1276,8 +1276,8 @@ namespace Brameren
                                 restart(500);
                                 break;
                             case 3:
-                                Console("Lancement de " + adwc.nom);
-                                lancerLogiciel(Settings.DossierTemp + "\\" + adwc.fichier, "", "");
+                                Console("Lancement de " + leLogiciel.nom);
+                                lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "");
                                 restart(10000);
                                 break;
                             case 4:
@@ -1327,7 +1327,7 @@ namespace Brameren
                                 break;
                             case 13:
                                 Console("Installation en cours...");
-                                if (File.Exists(Settings.BureauPublic + "\\" + adwc.link))
+                                if (File.Exists(Settings.BureauPublic + "\\" + leLogiciel.link))
                                 {
                                     restart(500);
                                 }
@@ -1354,7 +1354,7 @@ namespace Brameren
                                 restart(500);
                                 break;
                             default:
-                                Console("Installation de " + adwc.nom + " terminée");
+                                Console("Installation de " + leLogiciel.nom + " terminée");
                                 Settings.NextEtape();
                                 restart(500);
                                 break;
@@ -1365,11 +1365,11 @@ namespace Brameren
                         #region DRIVERS
 
                     case "Inst_Drivers":
-                    adwc = (Logiciel)MesLogiciel["DRIB_"];
+                    leLogiciel = (Logiciel)MesLogiciel["DRIB_"];
                         switch (Settings.sous_etape)
                         {
                             case 0:
-                                if (Directory.Exists(adwc.dos_install))
+                                if (Directory.Exists(leLogiciel.dos_install))
                                 {
                                     Console("Driver Booster est déjà installé");
                                     Settings.sous_etape = 9;
@@ -1384,14 +1384,14 @@ namespace Brameren
 
                         case 1:
                         //Si le fihier existe déjà#
-                        if (File.Exists(Settings.DossierTemp + "\\" + adwc.fichier))
+                        if (File.Exists(Settings.DossierTemp + "\\" + leLogiciel.fichier))
                         {
                             Settings.sous_etape++;
                             restart(100);
                         }
                         else
                         {
-                            Console("Téléchargement de " + adwc.nom); Telecharger(adwc.dl_url, Settings.DossierTemp + "\\" + adwc.fichier, adwc.extension);
+                            Console("Téléchargement de " + leLogiciel.nom); Telecharger(leLogiciel.dl_url, Settings.DossierTemp + "\\" + leLogiciel.fichier, leLogiciel.extension);
                         }
                         break;
 
@@ -1403,8 +1403,8 @@ namespace Brameren
                             break;
 
                             case 3:
-                                Console("Lancement de " + adwc.nom + " en cours...");
-                                lancerLogiciel(Settings.DossierTemp + "\\" + adwc.fichier, "", "");
+                                Console("Lancement de " + leLogiciel.nom + " en cours...");
+                                lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "");
                                 restart(20000);                          
                                 break;
 
@@ -1446,8 +1446,8 @@ namespace Brameren
                             break;
 
                         case 10:
-                            Console("Lancement de " + adwc.nom + " en cours...");
-                            lancerLogiciel(adwc.dos_install + "\\DriverBooster.exe", "", "");
+                            Console("Lancement de " + leLogiciel.nom + " en cours...");
+                            lancerLogiciel(leLogiciel.dos_install + "\\DriverBooster.exe", "", "");
                             restart(3000);
                             break;
 
@@ -1502,19 +1502,19 @@ namespace Brameren
                     //#####Defragmenter##################
                     //###################################
                     case "Defragmentation":
-                        adwc = (Logiciel)MesLogiciel["AUSLO"];
+                        leLogiciel = (Logiciel)MesLogiciel["AUSLO"];
                         switch (Settings.sous_etape)
                         {
                             case 0:
                                 //Si le fihier existe déjà#
-                                if (File.Exists(Settings.DossierTemp + "\\" + adwc.fichier))
+                                if (File.Exists(Settings.DossierTemp + "\\" + leLogiciel.fichier))
                                 {
                                     Settings.sous_etape++;
                                     restart(100);
                                 }
                                 else
                                 {
-                                    Console("Téléchargement de " + adwc.nom); Telecharger(adwc.dl_url, Settings.DossierTemp + "\\" + adwc.fichier, adwc.extension);  
+                                    Console("Téléchargement de " + leLogiciel.nom); Telecharger(leLogiciel.dl_url, Settings.DossierTemp + "\\" + leLogiciel.fichier, leLogiciel.extension);  
                                 }
                                 break;
                             case 1:
@@ -1524,7 +1524,7 @@ namespace Brameren
 
                             case 2:
                                 Console("Lancement de la Defragmentation");
-                                lancerLogiciel(Settings.DossierTemp + "\\" + adwc.fichier, "/SILENT", "");
+                                lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "/SILENT", "");
                                 restart(3000);
                                 break;
 
@@ -1540,7 +1540,7 @@ namespace Brameren
 
                             default:
                                 fin_etape = DateTime.Now - origine;
-                                ConsoleDureeTache(debut_etape, fin_etape, adwc.processus);
+                                ConsoleDureeTache(debut_etape, fin_etape, leLogiciel.processus);
                                 Console("Défragmentation terminée");
                                 Settings.NextEtape();
                                 restart(500);
@@ -1554,48 +1554,48 @@ namespace Brameren
                     //#####Avast! REGLAGE################
                     //###################################
                     case "Reg_Avast":
-                        adwc = (Logiciel)MesLogiciel["AVAST"];
+                        leLogiciel = (Logiciel)MesLogiciel["AVAST"];
                         switch (Settings.sous_etape)
                         {
                             case 0:
                                 Console("Lancement de Avast Anivirus");
-                                lancerLogiciel(adwc.dos_install + "\\" + adwc.processus + ".exe", "", "");
+                                lancerLogiciel(leLogiciel.dos_install + "\\" + leLogiciel.processus + ".exe", "", "");
                                 restart(20000);                                
                                 break;
 
                             case 1:
                                 Console("Click sur Paramètres");
-                                Functions.SimulClick("BOT_LEFT", 60, -40, adwc.processus, "click");
+                                Functions.SimulClick("BOT_LEFT", 60, -40, leLogiciel.processus, "click");
                                 restart(1000);                             
                                 break;
 
                             case 2:
                                 Console("Click sur Général");
-                                Functions.SimulClick("TOP_LEFT", 100, 80, adwc.processus, "click");
+                                Functions.SimulClick("TOP_LEFT", 100, 80, leLogiciel.processus, "click");
                                 restart(2000);                             
                                 break;
 
                             case 3:
                                 Console("Click sur Mode silencieux");
-                                Functions.SimulClick("TOP_LEFT", 225, 285, adwc.processus, "click");
+                                Functions.SimulClick("TOP_LEFT", 225, 285, leLogiciel.processus, "click");
                                 restart(1000);                             
                                 break;
 
                             case 4:
                                 Console("Click sur Desactivé la signature mail");
-                                Functions.SimulClick("TOP_LEFT", 225, 350, adwc.processus, "click");
+                                Functions.SimulClick("TOP_LEFT", 225, 350, leLogiciel.processus, "click");
                                 restart(1000);                             
                                 break;
 
                             case 5:
                                 Console("Click sur OK");
-                                Functions.SimulClick("BOT_RIGHT", -125, -30, adwc.processus, "click");
+                                Functions.SimulClick("BOT_RIGHT", -125, -30, leLogiciel.processus, "click");
                                 restart(2000);                               
                                 break;
 
                             case 6:
                                 Console("Click sur FERMER");
-                                Functions.SimulClick("TOP_RIGHT", -25, 25, adwc.processus, "click");
+                                Functions.SimulClick("TOP_RIGHT", -25, 25, leLogiciel.processus, "click");
                                 restart(2000);                              
                                 break;
                             default:
@@ -1971,19 +1971,19 @@ namespace Brameren
                         }
                         else
                         {//Si des logiciels sont sélectionné on réalise l'action 
-                            foreach (Programmes nlp in prog)
+                            foreach (Programmes prg in prog)
                             {
-                                if (prog_des[0] == nlp.nom_programme)
+                                if (prog_des[0] == prg.nom_programme)
                                 {
                                     switch (Settings.sous_etape)
                                     {
                                         case 0:
-                                            Console("Désinstallation de " + nlp.nom_programme + "...");
-                                            Process.Start(nlp.chemin_uninstall, nlp.parametre);
+                                            Console("Désinstallation de " + prg.nom_programme + "...");
+                                            Process.Start(prg.chemin_uninstall, prg.parametre);
                                             restart(1000);
                                             break;
                                         case 1:
-                                            Process[] pname = Process.GetProcessesByName(nlp.processus);
+                                            Process[] pname = Process.GetProcessesByName(prg.processus);
 
                                             if (pname.Length != 0)
                                             {
@@ -1998,10 +1998,10 @@ namespace Brameren
 
                                             break;
                                         case 2:
-                                            Console("Désinstallation de " + nlp.nom_programme + " terminée !");
+                                            Console("Désinstallation de " + prg.nom_programme + " terminée !");
                                             //On enlève le nom du programme, une fois celui-ci terminé#
                                             Settings.sous_etape = -1;//-1 car il y'a un +1 derriere à la fin#
-                                            CheckListBoxEtape.Items.Remove(nlp.nom_programme);
+                                            CheckListBoxEtape.Items.Remove(prg.nom_programme);
                                             restart(1000);
                                             break;
                                     }
@@ -2410,25 +2410,25 @@ namespace Brameren
                     //######SUPPRESSION PARTITION WIZARD FREE#################
                     //###################################################
                     case "Des_PartitionWizard":
-                        adwc = (Logiciel)MesLogiciel["PARTW"];
+                        leLogiciel = (Logiciel)MesLogiciel["PARTW"];
                         switch (Settings.sous_etape)
                         {
                             case 0:
-                                if (File.Exists(adwc.dos_install + "\\unins000.exe"))
+                                if (File.Exists(leLogiciel.dos_install + "\\unins000.exe"))
                                 {
-                                    Console("Lancement de la desinstallation de " + adwc.nom);
+                                    Console("Lancement de la desinstallation de " + leLogiciel.nom);
 
                                 }
                                 else
                                 {
-                                    Console(adwc.nom + " n'est pas installé sur ce poste");
+                                    Console(leLogiciel.nom + " n'est pas installé sur ce poste");
                                     Settings.sous_etape = 5;
                                 }
                                 restart(5000);
                                 break;
                             
                             case 1:
-                                if (File.Exists(adwc.dos_install + "\\unins000.exe"))
+                                if (File.Exists(leLogiciel.dos_install + "\\unins000.exe"))
                                 {
                                     restart(100);
                                 }
@@ -2439,8 +2439,8 @@ namespace Brameren
                                 }
                                 break;
                             case 2:
-                                Console("Désinstallation de " + adwc.nom + " en cours...");
-                                lancerLogiciel(adwc.dos_install + "\\unins000.exe", "", "");
+                                Console("Désinstallation de " + leLogiciel.nom + " en cours...");
+                                lancerLogiciel(leLogiciel.dos_install + "\\unins000.exe", "", "");
                                 restart(5000);
                                 break;
                             case 3:
@@ -2460,7 +2460,7 @@ namespace Brameren
                                 restart(5000);
                                 break;
                             case 6:
-                                Console("Désinstallation de " + adwc.nom + " terminée");
+                                Console("Désinstallation de " + leLogiciel.nom + " terminée");
                                 restart(5000);
                                 break;
                             default:
@@ -2476,18 +2476,18 @@ namespace Brameren
                     //######SUPPRESSION Malwarebytes####################
                     //###################################################
                     case "Des_MalwareBytes":
-                        adwc = (Logiciel)MesLogiciel["MALWE"];
+                        leLogiciel = (Logiciel)MesLogiciel["MALWE"];
                         switch (Settings.sous_etape)
                         {
                             case 0:
-                                if (File.Exists(adwc.dos_install + "\\unins000.exe"))
+                                if (File.Exists(leLogiciel.dos_install + "\\unins000.exe"))
                                 {
-                                    Console("Lancement de la desinstallation de " + adwc.nom);
-                                    lancerLogiciel(adwc.dos_install + "\\unins000.exe", "", "");
+                                    Console("Lancement de la desinstallation de " + leLogiciel.nom);
+                                    lancerLogiciel(leLogiciel.dos_install + "\\unins000.exe", "", "");
                                 }
                                 else
                                 {
-                                    Console(adwc.nom + " n'est pas installé sur ce poste");
+                                    Console(leLogiciel.nom + " n'est pas installé sur ce poste");
                                     Settings.sous_etape = 4;
                                 }
                                 restart(5000);
@@ -2498,11 +2498,11 @@ namespace Brameren
                                 restart(1000);
                                 break;
                             case 2:
-                                Console("Désinstallation de " + adwc.nom + " en cours....");
+                                Console("Désinstallation de " + leLogiciel.nom + " en cours....");
                                 restart(60000);
                                 break;
                             default:
-                                Console("Désinstallation de " + adwc.nom + " terminée");
+                                Console("Désinstallation de " + leLogiciel.nom + " terminée");
                                 Functions.SimulClick("CENTER", 100, 70, "", "click");
                                 Settings.NextEtape();
                                 restart(500);
@@ -2513,19 +2513,19 @@ namespace Brameren
 
                     #region DESINSTALLER DRIVER BOOSTER
                     case "Des_Drivers":
-                        adwc = (Logiciel)MesLogiciel["DRIB_"];
+                        leLogiciel = (Logiciel)MesLogiciel["DRIB_"];
                         switch (Settings.sous_etape)
                         {
                             case 0:
-                                if (File.Exists(adwc.dos_install + "\\unins000.exe"))
+                                if (File.Exists(leLogiciel.dos_install + "\\unins000.exe"))
                                 {
-                                    Console("Lancement de la desinstallation de " +adwc.nom);
-                                    lancerLogiciel(adwc.dos_install + "\\unins000.exe", "", "");
+                                    Console("Lancement de la desinstallation de " +leLogiciel.nom);
+                                    lancerLogiciel(leLogiciel.dos_install + "\\unins000.exe", "", "");
                                     restart(10000);
                                 }
                                 else
                                 {
-                                    Console(adwc.nom + " n'est pas installé sur ce poste");
+                                    Console(leLogiciel.nom + " n'est pas installé sur ce poste");
                                     Settings.sous_etape = 2;
                                     restart(500);
                                 }
@@ -2570,7 +2570,7 @@ namespace Brameren
                                 restart(5000);
                                 break;
                             case 8:
-                                Console("Desinstallation de " + adwc.nom + " terminé");
+                                Console("Desinstallation de " + leLogiciel.nom + " terminé");
                                 restart(1000);
                                 break;
                             default:
@@ -2584,44 +2584,44 @@ namespace Brameren
 
                     #region Infos Demarrage
                     case "Infos_Brameren":
-                        adwc = (Logiciel)MesLogiciel["INF_K"];
+                        leLogiciel = (Logiciel)MesLogiciel["INF_K"];
                         switch (Settings.sous_etape)
                         {
                             case 0:
                                 //Si le fihier existe déjà#
-                                if (File.Exists(Settings.DossierTemp + "\\" + adwc.fichier))
+                                if (File.Exists(Settings.DossierTemp + "\\" + leLogiciel.fichier))
                                 {
                                     Settings.sous_etape++;
                                     restart(100);
                                 }
                                 else
                                 {
-                                    Console("Téléchargement de " + adwc.nom); Telecharger(adwc.dl_url, Settings.DossierTemp + "\\" + adwc.fichier, adwc.extension); 
+                                    Console("Téléchargement de " + leLogiciel.nom); Telecharger(leLogiciel.dl_url, Settings.DossierTemp + "\\" + leLogiciel.fichier, leLogiciel.extension); 
                                 }
                                 
                                 restart(1000);
                                 break;
 
                             case 1:
-                                Console("Décompresion des fichiers " + adwc.nom);
-                                dezipper(Settings.DossierTemp + "\\" + adwc.fichier, Settings.DossierTemp, adwc.extension);
+                                Console("Décompresion des fichiers " + leLogiciel.nom);
+                                dezipper(Settings.DossierTemp + "\\" + leLogiciel.fichier, Settings.DossierTemp, leLogiciel.extension);
                                 restart(3000);
                                 break;
                             case 2:
                                 Console("Programmation de Infos Brameren");
-                                planifierTache("Infos_Brameren", Settings.DossierTemp + "\\" + adwc.fichier, "ONCE /st " + DateTime.Now.AddMinutes(1).ToString("HH:mm", CultureInfo.InvariantCulture), true);
+                                planifierTache("Infos_Brameren", Settings.DossierTemp + "\\" + leLogiciel.fichier, "ONCE /st " + DateTime.Now.AddMinutes(1).ToString("HH:mm", CultureInfo.InvariantCulture), true);
                                 
                                 restart(65000);
                                 break;
                             case 3:
-                                Functions.SimulClick("CENTER", 150, 50, adwc.processus, "click");
+                                Functions.SimulClick("CENTER", 150, 50, leLogiciel.processus, "click");
                                 Thread.Sleep(1000);
-                                Functions.SimulClick("CENTER", 230, 30, adwc.processus, "click");
+                                Functions.SimulClick("CENTER", 230, 30, leLogiciel.processus, "click");
                                 Console("Mise à jour des informations systèmes terminée");
                                 restart(2000);
                                 break;
                             default:
-                                Console(adwc.nom + " terminé!");
+                                Console(leLogiciel.nom + " terminé!");
                                 planifierTache("Infos_Brameren", "", "", false);
                                 Settings.NextEtape();
                                 restart(100);
@@ -2725,14 +2725,14 @@ namespace Brameren
 
                 #region DirectX
                     case "Inst_DirectX":
-                        adwc = (Logiciel)MesLogiciel["DIX11"];
+                        leLogiciel = (Logiciel)MesLogiciel["DIX11"];
                         switch (Settings.sous_etape)
                         {
                             case 0:
                                 //Si deja installé#
-                                if (File.Exists(adwc.dos_install + "\\" + adwc.fichier))
+                                if (File.Exists(leLogiciel.dos_install + "\\" + leLogiciel.fichier))
                                 {
-                                    Console(adwc.nom + " est déjà installé sur ce poste");
+                                    Console(leLogiciel.nom + " est déjà installé sur ce poste");
                                     Settings.sous_etape = 10;
                                 }
                                 restart(500);
@@ -2740,14 +2740,14 @@ namespace Brameren
 
                             case 1:
                                 // Si le fihier existe déjà#
-                                if (File.Exists(Settings.DossierTemp + "\\" + adwc.fichier))
+                                if (File.Exists(Settings.DossierTemp + "\\" + leLogiciel.fichier))
                                 {
                                     Settings.sous_etape++;
                                     restart(100);
                                 }
                                 else
                                 {
-                                    Console("Téléchargement de " + adwc.nom); Telecharger(adwc.dl_url, Settings.DossierTemp + "\\" + adwc.fichier, "exe");  
+                                    Console("Téléchargement de " + leLogiciel.nom); Telecharger(leLogiciel.dl_url, Settings.DossierTemp + "\\" + leLogiciel.fichier, "exe");  
                                 }
                                 break;
                             case 2:
@@ -2757,8 +2757,8 @@ namespace Brameren
                                 restart(500);
                         break;
                             case 3:
-                                Console("Lancement de " + adwc.nom);
-                                lancerLogiciel(Settings.DossierTemp + "\\" + adwc.fichier, "", "");
+                                Console("Lancement de " + leLogiciel.nom);
+                                lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "");
                         restart(5000);
                         break;
                             case 4:
@@ -2792,19 +2792,19 @@ namespace Brameren
 
                     #region SP3_XP_86
                     case "Inst_SP3":
-                        adwc = (Logiciel)MesLogiciel["WXP86"];
+                        leLogiciel = (Logiciel)MesLogiciel["WXP86"];
                         switch (Settings.sous_etape)
                         {
                             case 0:
-                                if (File.Exists(Settings.DossierTemp + "\\" + adwc.fichier))
+                                if (File.Exists(Settings.DossierTemp + "\\" + leLogiciel.fichier))
                                 {
                                     Settings.sous_etape++;
                                     restart(100);
                                 }
                                 else
                                 {
-                                    Console("Téléchargement de " + adwc.nom + " en cours...");
-                                    Telecharger(adwc.dl_url, Settings.DossierTemp + "\\" + adwc.fichier, "exe");
+                                    Console("Téléchargement de " + leLogiciel.nom + " en cours...");
+                                    Telecharger(leLogiciel.dl_url, Settings.DossierTemp + "\\" + leLogiciel.fichier, "exe");
                                     
                                 }
                         break;
@@ -2816,35 +2816,35 @@ namespace Brameren
                                 break;
 
                             case 2:
-                                Console("Installation de " + adwc.nom + "en cours...");
-                                lancerLogiciel(Settings.DossierTemp + "\\" + adwc.fichier, "", "");
+                                Console("Installation de " + leLogiciel.nom + "en cours...");
+                                lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "");
                                 restart(30000);
                                 break;
 
                             case 3:
                                 //#Validation des licenses
-                                Functions.SimulClick("CENTER", 0, 150, adwc.processus, "click");
+                                Functions.SimulClick("CENTER", 0, 150, leLogiciel.processus, "click");
                                 restart(3000);
                                 break;
                             case 4:
                                 //#Validation des licenses
-                                Functions.SimulClick("CENTER", 20, 100, adwc.processus, "click");
+                                Functions.SimulClick("CENTER", 20, 100, leLogiciel.processus, "click");
                                 restart(3000);
                                 break;
                             case 5:
                         Console("Installation en cours...");
                         //#Validation des licenses
-                        Functions.SimulClick("CENTER", 20, 150, adwc.processus, "click");
+                        Functions.SimulClick("CENTER", 20, 150, leLogiciel.processus, "click");
                         Settings.sous_etape--;
                         Settings.sous_etape--;
                         restart(10000);
                         break;
                             case 6:
-                                Functions.SimulClick("CENTER", 0, 120, adwc.processus, "click");
+                                Functions.SimulClick("CENTER", 0, 120, leLogiciel.processus, "click");
                                 restart(3000);
                                 break;
                             case 7:
-                                Functions.SimulClick("CENTER", 0, 150, adwc.processus, "click");
+                                Functions.SimulClick("CENTER", 0, 150, leLogiciel.processus, "click");
                                 restart(2000);
                                 break;
                         }
@@ -2853,21 +2853,21 @@ namespace Brameren
 
                     #region vérification du disque
                     case "SFC_SCANNOW":
-                        adwc = (Logiciel)MesLogiciel["SFC__"];
+                        leLogiciel = (Logiciel)MesLogiciel["SFC__"];
                         switch (Settings.sous_etape)
                         {
                             case 0:
-                                if (!File.Exists(Settings.DossierTemp + "\\" + adwc.fichier))
+                                if (!File.Exists(Settings.DossierTemp + "\\" + leLogiciel.fichier))
                                 {
-                                    Console("Telechargement de " + adwc.nom + " en cours...");
-                                    Telecharger(adwc.dl_url, Settings.DossierTemp + "\\" + adwc.fichier, "exe");
+                                    Console("Telechargement de " + leLogiciel.nom + " en cours...");
+                                    Telecharger(leLogiciel.dl_url, Settings.DossierTemp + "\\" + leLogiciel.fichier, "exe");
                                 }
                                 restart(1000);
                                 break;
 
                             case 1:
-                                Console("Décompresion des fichiers " + adwc.nom);
-                                dezipper(Settings.DossierTemp + "\\" + adwc.fichier, Settings.DossierTemp, "exe");
+                                Console("Décompresion des fichiers " + leLogiciel.nom);
+                                dezipper(Settings.DossierTemp + "\\" + leLogiciel.fichier, Settings.DossierTemp, "exe");
                                 restart(3000);
                                 break;
                             case 2:
@@ -2875,7 +2875,7 @@ namespace Brameren
                                 planifierTache("SFC_SCANNOW", Settings.DossierTemp + "\\sfc_scannow.bat", "ONCE /st " + DateTime.Now.AddMinutes(1).ToString("HH:mm", CultureInfo.InvariantCulture), true); 
                                 try
                                 {
-                                    File.Delete(Settings.DossierTemp + "\\" + adwc.fichier);
+                                    File.Delete(Settings.DossierTemp + "\\" + leLogiciel.fichier);
                                 }
                                 catch (Exception ex)
                                 {
@@ -2888,7 +2888,7 @@ namespace Brameren
                                 break;
                             
                             case 3:
-                                if (Functions.IsProcessRunning(adwc.processus))
+                                if (Functions.IsProcessRunning(leLogiciel.processus))
                                 {
                                     Console("Vérification des fichier sytème en cours....");
                                     Settings.sous_etape--;
@@ -2903,7 +2903,7 @@ namespace Brameren
                                 break;
 
                             default:
-                                Console(adwc.nom + " terminer");
+                                Console(leLogiciel.nom + " terminer");
                                 planifierTache("SFC_SCANNOW", "", "", false);
                                 Settings.NextEtape();
                                 restart(100);
@@ -2917,21 +2917,21 @@ namespace Brameren
                     //######Verifier disque##########################
                     //###################################################
                     case "CHK_DSK":
-                        adwc = (Logiciel)MesLogiciel["CHK__"];
+                        leLogiciel = (Logiciel)MesLogiciel["CHK__"];
                         switch (Settings.sous_etape)
                         {
                             case 0:
-                                if (!File.Exists(Settings.DossierTemp + "\\" + adwc.fichier))
+                                if (!File.Exists(Settings.DossierTemp + "\\" + leLogiciel.fichier))
                                 {
-                                    Console("Telechargement de " + adwc.nom + " en cours...");
-                                    Telecharger(adwc.dl_url, Settings.DossierTemp + "\\" + adwc.fichier, "exe");
+                                    Console("Telechargement de " + leLogiciel.nom + " en cours...");
+                                    Telecharger(leLogiciel.dl_url, Settings.DossierTemp + "\\" + leLogiciel.fichier, "exe");
                                 }
                                 restart(1000);
                                 break;
 
                             case 1:
-                                Console("Décompresion des fichiers " + adwc.nom);
-                                dezipper(Settings.DossierTemp + "\\" + adwc.fichier, Settings.DossierTemp, "exe");
+                                Console("Décompresion des fichiers " + leLogiciel.nom);
+                                dezipper(Settings.DossierTemp + "\\" + leLogiciel.fichier, Settings.DossierTemp, "exe");
                                 restart(3000);
                                 break;
                             case 2:
@@ -2939,7 +2939,7 @@ namespace Brameren
                                 planifierTache("CHK_DSK", Settings.DossierTemp + "\\chk_dsk.bat", "ONCE /st " + DateTime.Now.AddMinutes(1).ToString("HH:mm", CultureInfo.InvariantCulture), true);
                                 try
                                 {
-                                    File.Delete(Settings.DossierTemp + "\\" + adwc.fichier);
+                                    File.Delete(Settings.DossierTemp + "\\" + leLogiciel.fichier);
                                 }
                                 catch (Exception ex)
                                 {
@@ -2952,10 +2952,10 @@ namespace Brameren
                                 break;
 
                             case 3:
-                                if (Functions.IsProcessRunning(adwc.processus))
+                                if (Functions.IsProcessRunning(leLogiciel.processus))
                                 {
                                     Console("La vérification des secteurs du disque s'effectuera au redémarrage de la machine.");
-                                    Functions.SimulClick("CENTER", 0, 0, adwc.processus, "click");
+                                    Functions.SimulClick("CENTER", 0, 0, leLogiciel.processus, "click");
                                     SendKeys.Send("o");
                                     SendKeys.Send("{ENTER}");
                                     Settings.sous_etape--;
@@ -2968,7 +2968,7 @@ namespace Brameren
                                 break;
 
                             default:
-                                Console(adwc.nom + " terminer");
+                                Console(leLogiciel.nom + " terminer");
                                 planifierTache("CHK_DSK", "", "", false);
                                 Settings.NextEtape();
                                 restart(100);
@@ -2979,7 +2979,7 @@ namespace Brameren
 
                     #region Suppr hiber
                     case "POWER_CFG":
-                        adwc = (Logiciel)MesLogiciel["CFGOF"];
+                        leLogiciel = (Logiciel)MesLogiciel["CFGOF"];
                         switch (Settings.sous_etape)
                         {
                             case 0:
@@ -3013,7 +3013,7 @@ namespace Brameren
                                 restart(1000);
                                 break;
                             default:
-                                Console(adwc.nom + " terminer");
+                                Console(leLogiciel.nom + " terminer");
                                 Settings.NextEtape();
                                 restart(100);
                                 break;
@@ -3023,32 +3023,32 @@ namespace Brameren
 
                 #region DESINSTALLER MISE A JOUR W10
                     case "Des_MaJ_W10":
-                        adwc = (Logiciel)MesLogiciel["D_W10"];
+                        leLogiciel = (Logiciel)MesLogiciel["D_W10"];
                         switch (Settings.sous_etape)
                         {
 
                             case 0:
                             //Si le fihier existe déjà#
-                            if (File.Exists(Settings.DossierTemp + "\\" + adwc.fichier))
+                            if (File.Exists(Settings.DossierTemp + "\\" + leLogiciel.fichier))
                             {
                                 Settings.sous_etape++;
                                 restart(100);
                             }
                             else
                             {
-                                Console("Téléchargement de " + adwc.nom); Telecharger(adwc.dl_url, Settings.DossierTemp + "\\" + adwc.fichier, adwc.extension);
+                                Console("Téléchargement de " + leLogiciel.nom); Telecharger(leLogiciel.dl_url, Settings.DossierTemp + "\\" + leLogiciel.fichier, leLogiciel.extension);
                             }
                             restart(1000);
                             break;
 
                         case 1:
-                                Console("Décompresion des fichiers " + adwc.nom);
-                                dezipper(Settings.DossierTemp + "\\" + adwc.fichier, Settings.DossierTemp, adwc.extension);
+                                Console("Décompresion des fichiers " + leLogiciel.nom);
+                                dezipper(Settings.DossierTemp + "\\" + leLogiciel.fichier, Settings.DossierTemp, leLogiciel.extension);
                                 restart(3000);
                                 break;
                             case 2:
                                 Console("Programmation de la desinstallation");
-                                planifierTache("DesinstallerMaJW10", Settings.DossierTemp + "\\" + adwc.fichier, "ONCE /st " + DateTime.Now.AddMinutes(1).ToString("HH:mm", CultureInfo.InvariantCulture), true); 
+                                planifierTache("DesinstallerMaJW10", Settings.DossierTemp + "\\" + leLogiciel.fichier, "ONCE /st " + DateTime.Now.AddMinutes(1).ToString("HH:mm", CultureInfo.InvariantCulture), true); 
                                 
                                 restart(60000);
                                 break;
@@ -3082,12 +3082,12 @@ namespace Brameren
 
                     #region MSE
                         case "Des_MSE":
-                        adwc = (Logiciel)MesLogiciel["MSE__"];
+                        leLogiciel = (Logiciel)MesLogiciel["MSE__"];
                         switch (Settings.sous_etape)
                         {
                          case 0:
                                 Console("Téléchargement du fichier");
-                                Telecharger(adwc.dl_url, Settings.DossierTemp + "\\" + adwc.fichier, "exe");
+                                Telecharger(leLogiciel.dl_url, Settings.DossierTemp + "\\" + leLogiciel.fichier, "exe");
                                 restart(1000);
                                 break;
                             case 1:
@@ -3118,7 +3118,7 @@ namespace Brameren
                                 restart(1000);
                                 break;
                             default:
-                                Console("Désinstallation de " + adwc.nom + " terminée");
+                                Console("Désinstallation de " + leLogiciel.nom + " terminée");
                                 Settings.NextEtape();
                                 restart(500);
                                 break;
@@ -3128,20 +3128,20 @@ namespace Brameren
 
                     #region services REPAIR
                     case "ServicesRepair":
-                        adwc = (Logiciel)MesLogiciel["SEREP"];
+                        leLogiciel = (Logiciel)MesLogiciel["SEREP"];
                             switch (Settings.sous_etape)
                             {
                                 case 0:
                                     //Si le fihier existe déjà#
-                                    if (!File.Exists(Settings.DossierTemp + "\\" + adwc.fichier))
+                                    if (!File.Exists(Settings.DossierTemp + "\\" + leLogiciel.fichier))
                                     {
-                                        Console("Téléchargement de " + adwc.nom); Telecharger(adwc.dl_url, Settings.DossierTemp + "\\" + adwc.fichier, "exe");  
+                                        Console("Téléchargement de " + leLogiciel.nom); Telecharger(leLogiciel.dl_url, Settings.DossierTemp + "\\" + leLogiciel.fichier, "exe");  
                                     }
                                     restart(1000);
                                     break;
                                 case 1:
                                     Console("Lancement du logiciel en cours");
-                                    lancerLogiciel(Settings.DossierTemp + "\\" + adwc.fichier, "", "");
+                                    lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "");
                                     restart(15000);
                                     break;
                                 case 2:

@@ -50,9 +50,9 @@ namespace Brameren
                 }
                 timer.Start();
             }
-            catch (Exception reboot)
+            catch (Exception ex)
             {
-                ConsoleErrors(reboot, "Vitesse");
+                ConsoleErrors(ex, "Vitesse");
             }
         }
 
@@ -72,9 +72,9 @@ namespace Brameren
             {
                 schtasks.Start();
             }
-            catch (Exception ui)
+            catch (Exception ex)
             {
-                MessageBox.Show(ui.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -367,12 +367,12 @@ namespace Brameren
                     }
                     else //Si le logiciel existe dans C:\Brameren (ou autre dossier temp)
                     {
-                        FileInfo fileInfoClean = new FileInfo(Settings.DossierTemp + "\\" + l.fichier);
-                        long poidClean = fileInfoClean.Length;
-                        present = poidClean != 0;
-                        if (poidClean == 0)
+                        FileInfo infoFichier = new FileInfo(Settings.DossierTemp + "\\" + l.fichier);
+                        long taille = infoFichier.Length;
+                        present = taille != 0;
+                        if (taille == 0)
                         {
-                            MessageBox.Show("Fichier corrompu, taille du fichier : " + poidClean + " Octet");
+                            MessageBox.Show("Fichier corrompu, taille du fichier : " + taille + " Octet");
                             File.Delete(Settings.DossierTemp + "\\" + l.fichier);
                             TelechargerDuMenu(l);
                         }

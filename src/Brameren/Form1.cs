@@ -362,7 +362,7 @@ namespace Brameren
             charger_ActionDispo();
             String[] srv = Settings.server.Split('/');
             String[] srv2 = (srv.Length > 2 ? srv[2] : "").Split(':'); //sans "http://" : pas de serveur
-            String srv3 = srv2[0].ToString();
+            String hote = srv2[0];
             if (srv2.Length == 1)
             {
                 Port = "80";
@@ -371,7 +371,7 @@ namespace Brameren
             {
                 Port = srv2[1];
             }
-            if (Functions.connect_url(srv3, int.Parse(Port)))
+            if (Functions.connect_url(hote, int.Parse(Port)))
             {
                 if (System.IO.File.Exists(Settings.DossierTemp + "\\MesLogiciel.xml"))
                 {
