@@ -55,7 +55,7 @@ namespace Brameren
             catch (Exception ex)
             {
                 Klaxon();
-                MessageBox.Show(ex.Message.ToString(), "Erreur inattendue.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(ex.Message, "Erreur inattendue.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
         #endregion
@@ -84,7 +84,7 @@ namespace Brameren
                 prg_file = "C:\\Program Files\\";
 
             Programmes[] Prgs = new Programmes[4];
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Prgs.Length; i++)
             {
                 Prgs[i] = new Programmes();
             }
@@ -146,14 +146,12 @@ namespace Brameren
         private void bt_charger_Click(object sender, System.EventArgs e)
         {
             this.CheckListBoxEtape.Items.Clear();
-            int j = 0;
 
             foreach (Programmes prg in prog)
             {
                 if (Directory.Exists(prg.repertoire) == true)
                 {
                     this.CheckListBoxEtape.Items.Add(prg.nom_programme);
-                    j++;
                 }
                 else
                 {
@@ -212,9 +210,9 @@ namespace Brameren
             }
 
             // choix du num colonne à trier et type de tri
-            this.dg_logiciel.Columns[1].SortMode = DataGridViewColumnSortMode.Automatic;
+            this.nom.SortMode = DataGridViewColumnSortMode.Automatic;
             // tri
-            this.dg_logiciel.Sort(this.dg_logiciel.Columns[1], ListSortDirection.Ascending);
+            this.dg_logiciel.Sort(this.nom, ListSortDirection.Ascending);
 
         }
         #endregion
@@ -330,14 +328,14 @@ namespace Brameren
         {
             if (e.RowIndex != -1)
             {
-                String nomLogiciel = this.dg_logiciel.Rows[e.RowIndex].Cells[0].Value.ToString();
+                String nomLogiciel = this.dg_logiciel.Rows[e.RowIndex].Cells[clef.Index].Value.ToString();
                 Logiciel leLogiciel = (Logiciel)MesLogiciel[nomLogiciel];
-                if (e.ColumnIndex == 4)
+                if (e.ColumnIndex == Télécharger.Index)
                 {
                     if (this.TelechargerDuMenu(leLogiciel))
                         this.lancerLogiciel(Settings.DossierTemp + "\\" + leLogiciel.fichier, "", "Lancement de " + leLogiciel.nom);
                 }
-                if (e.ColumnIndex == 5)
+                if (e.ColumnIndex == Modifier.Index)
                 {
                     Form_logiciel form = new Form_logiciel(ref leLogiciel);
                     form.Show();
@@ -352,8 +350,7 @@ namespace Brameren
         #region Fonctions de test
         private void bt_test_1_Click(object sender, System.EventArgs e)
         {
-            Logiciel leLogiciel = new Logiciel();
-            leLogiciel = (Logiciel)MesLogiciel["ADWCL"];
+            Logiciel leLogiciel = (Logiciel)MesLogiciel["ADWCL"];
             Console("Copie du rapport " + leLogiciel.nom);
             try
             {
@@ -477,7 +474,7 @@ namespace Brameren
             string search = txt_search.Text;
             foreach (DataGridViewRow row in dg_logiciel.Rows)
             {
-                if (!row.Cells[1].Value.ToString().Contains(search, StringComparison.OrdinalIgnoreCase))
+                if (!row.Cells[nom.Index].Value.ToString().Contains(search, StringComparison.OrdinalIgnoreCase))
                     row.Visible = false;
             }
         }

@@ -118,7 +118,7 @@ namespace Brameren
             this.poids = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.silent = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Télécharger = new System.Windows.Forms.DataGridViewButtonColumn();
-            this.Column2 = new System.Windows.Forms.DataGridViewImageColumn();
+            this.Modifier = new System.Windows.Forms.DataGridViewImageColumn();
             this.gb_parametre = new System.Windows.Forms.GroupBox();
             this.label28 = new System.Windows.Forms.Label();
             this.tb_server = new System.Windows.Forms.TextBox();
@@ -1140,7 +1140,7 @@ namespace Brameren
             this.poids,
             this.silent,
             this.Télécharger,
-            this.Column2});
+            this.Modifier});
             this.dg_logiciel.Location = new System.Drawing.Point(365, 60);
             this.dg_logiciel.Name = "dg_logiciel";
             this.dg_logiciel.ReadOnly = true;
@@ -1179,11 +1179,11 @@ namespace Brameren
             this.Télécharger.Name = "Télécharger";
             this.Télécharger.Width = 90;
             // 
-            // Column2
+            // Modifier
             // 
-            this.Column2.HeaderText = "Modifier";
-            this.Column2.Name = "Column2";
-            this.Column2.Width = 60;
+            this.Modifier.HeaderText = "Modifier";
+            this.Modifier.Name = "Modifier";
+            this.Modifier.Width = 60;
             // 
             // gb_parametre
             // 

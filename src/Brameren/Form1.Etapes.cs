@@ -17,10 +17,10 @@ namespace Brameren
     {
         #region Actions sur les étapes
 
-        //Boucle principal du progamme#48
+        //Boucle principal du progamme
         private void Programme_Principal()
         {
-            //Obtenir le bureau partagé#50
+            //Obtenir le bureau partagé
             string BP = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
             //Obtenir le numéro du poste
             int.TryParse(textBox2.Text, out int num);
@@ -3329,7 +3329,7 @@ namespace Brameren
                             pb_etape.Maximum = 22;
                             pb_etape.Increment(1);
                             gb_rapport.Enabled = true;
-                            gb_rapport.SelectedIndex = 2;
+                            gb_rapport.SelectedTab = tabPage5;
                             
                             Console("Demarrage du processus de verification");
                             lb_pb_etape.Text = "Verification en cours";
@@ -3474,8 +3474,7 @@ namespace Brameren
                                 Console("Création d'un point de restauration");
                                 try
                                 {
-                                    CreateRestorePointCs.RestorePoint.RestoreType _rt = CreateRestorePointCs.RestorePoint.RestoreType.Checkpoint;
-                                    if (RestorePointService.StartRestore("Brameren", _rt))
+                                    if (RestorePointService.StartRestore("Brameren", CreateRestorePointCs.RestorePoint.RestoreType.Checkpoint))
                                     {
                                         Console("Le point de restauration a bien été crée");
                                     }

@@ -228,7 +228,7 @@ namespace Brameren
                 catch (Exception e)
                 {
                     Klaxon();
-                    MessageBox.Show(e.Message.ToString(), "Brameren - Erreur inattendue.", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(e.Message, "Brameren - Erreur inattendue.", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -257,7 +257,7 @@ namespace Brameren
                 catch (Exception e)
                 {
                     Klaxon();
-                    MessageBox.Show(e.Message.ToString(), "Brameren - Erreur inattendue.", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(e.Message, "Brameren - Erreur inattendue.", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -400,10 +400,10 @@ namespace Brameren
 
         void client_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
-            double bytesIn = double.Parse(e.BytesReceived.ToString());
-            double totalBytes = double.Parse(e.TotalBytesToReceive.ToString());
+            double bytesIn = e.BytesReceived;
+            double totalBytes = e.TotalBytesToReceive;
             double percentage = totalBytes > 0 ? bytesIn / totalBytes * 100 : 0; //taille inconnue : -1
-            pb_etape.Value = int.Parse(Math.Truncate(percentage).ToString());
+            pb_etape.Value = (int)percentage;
         }
 
         #region client_DownloadFileCompleted
@@ -435,7 +435,7 @@ namespace Brameren
 
                         Settings.dl = "";
 
-                        Logiciel l = ((Logiciel)MesLogiciel["_KYUB"]); ;
+                        Logiciel l = (Logiciel)MesLogiciel["_KYUB"];
                         if (l.version != lbl_version.Text)
                         {
 
@@ -631,11 +631,9 @@ namespace Brameren
             }
         }
 
-        private void copierCollerFich(string chemin1, string chemin2)
+        private void copierCollerFich(string source, string destination)
         {
-            string sourcePath = chemin1;
-            string destPath = chemin2;
-            File.Copy(sourcePath, destPath, true);
+            File.Copy(source, destination, true);
         }
         #endregion
 
@@ -902,8 +900,6 @@ namespace Brameren
 
                         FileInfo file_info_poids = new FileInfo(file);
 
-                        string destFile = Path.Combine(nomDossier, Path.GetFileName(file));
-
                         Settings.files++;
                         poids_source += file_info_poids.Length;
                     }
@@ -931,11 +927,6 @@ namespace Brameren
                 {
                     nomDossier = Path.Combine(destDir, dir.Name);
                     Directory.CreateDirectory(nomDossier);
-
-                    if (!Directory.Exists(nomDossier))
-                    {
-                        Directory.CreateDirectory(nomDossier);
-                    }
                 }
                 else
                 {

@@ -245,7 +245,7 @@ namespace Brameren
         private DataGridViewTextBoxColumn poids;
         private DataGridViewTextBoxColumn silent;
         private DataGridViewButtonColumn Télécharger;
-        private DataGridViewImageColumn Column2;
+        private DataGridViewImageColumn Modifier;
         private Button bt_ccleaner;
         private Button bt_diskinfo;
         private Button bt_dos_util;
