@@ -181,7 +181,7 @@ namespace Brameren
             this.driversCloudsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.piloteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.gestionDesDisquesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.raparationDuDisqueToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.réparationDuDisqueToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.diskInfoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.disqueToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.optionInternetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1761,12 +1761,12 @@ namespace Brameren
             this.gestionDesDisquesToolStripMenuItem.Text = "Gestion des disques";
             this.gestionDesDisquesToolStripMenuItem.Click += new System.EventHandler(this.gestionDesDisquesToolStripMenuItem_Click);
             // 
-            // raparationDuDisqueToolStripMenuItem
+            // réparationDuDisqueToolStripMenuItem
             // 
-            this.raparationDuDisqueToolStripMenuItem.Name = "raparationDuDisqueToolStripMenuItem";
-            this.raparationDuDisqueToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.raparationDuDisqueToolStripMenuItem.Text = "Réparation du disque";
-            this.raparationDuDisqueToolStripMenuItem.Click += new System.EventHandler(this.raparationDuDisqueToolStripMenuItem_Click);
+            this.réparationDuDisqueToolStripMenuItem.Name = "réparationDuDisqueToolStripMenuItem";
+            this.réparationDuDisqueToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.réparationDuDisqueToolStripMenuItem.Text = "Réparation du disque";
+            this.réparationDuDisqueToolStripMenuItem.Click += new System.EventHandler(this.réparationDuDisqueToolStripMenuItem_Click);
             // 
             // diskInfoToolStripMenuItem
             // 
@@ -1779,7 +1779,7 @@ namespace Brameren
             // 
             this.disqueToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.gestionDesDisquesToolStripMenuItem,
-            this.raparationDuDisqueToolStripMenuItem,
+            this.réparationDuDisqueToolStripMenuItem,
             this.diskInfoToolStripMenuItem});
             this.disqueToolStripMenuItem.Name = "disqueToolStripMenuItem";
             this.disqueToolStripMenuItem.Size = new System.Drawing.Size(180, 22);

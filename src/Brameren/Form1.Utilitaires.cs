@@ -704,7 +704,7 @@ namespace Brameren
             Functions.Ecrire("exit", true);
         }
 
-        private void raparationDuDisqueToolStripMenuItem_Click(object sender, EventArgs e)
+        private void réparationDuDisqueToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {

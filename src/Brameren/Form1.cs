@@ -65,7 +65,7 @@ namespace Brameren
         private ToolStripMenuItem windowsUpdateToolStripMenuItem;
         private ToolStripMenuItem disqueToolStripMenuItem;
         private ToolStripMenuItem gestionDesDisquesToolStripMenuItem;
-        private ToolStripMenuItem raparationDuDisqueToolStripMenuItem;
+        private ToolStripMenuItem réparationDuDisqueToolStripMenuItem;
         private ToolStripMenuItem diskInfoToolStripMenuItem;
         private ToolStripMenuItem réseauToolStripMenuItem;
         private ToolStripMenuItem optionInternetToolStripMenuItem;
